@@ -1,5 +1,4 @@
 #region Using
-using JalterexIO.Cfg.IoTypes;
 #endregion
 
 namespace FM6300Configurator.Common.InputOutput {
