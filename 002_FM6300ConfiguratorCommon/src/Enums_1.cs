@@ -21,7 +21,19 @@ public enum MessageStatus
     /// <summary>
     /// Just simple regular message
     /// </summary>
-    Regular
+    Regular,
+
+    /// <summary>
+    /// Message without a status
+    /// </summary>
+    Unknown,
+
+    /// <summary>
+    /// The names the main window uses for Success, Fail and Regular
+    /// </summary>
+    Ok = Success,
+    Error = Fail,
+    Info = Regular
 }
 
 /// <summary>
@@ -54,6 +66,15 @@ public enum PinState
     /// Starts with this state
     /// </summary>
     Unknow,
+
+    /// <summary>
+    /// The names the main window uses for Required, Accepted, Warning, Init and Unknow
+    /// </summary>
+    Locked = Required,
+    Off = Accepted,
+    On = Warning,
+    Wait = Init,
+    Unknown = Unknow,
 }
 
 /// <summary>
@@ -85,7 +106,19 @@ public enum SecurityState
     /// <summary>
     /// Unknow imei is found at least one
     /// </summary>
-    UnknowIMEI
+    UnknowIMEI,
+
+    /// <summary>
+    /// No device is connected
+    /// </summary>
+    NotAvailable,
+
+    /// <summary>
+    /// The names the main window uses for Secured, Unsecured and UnknowIMEI
+    /// </summary>
+    On = Secured,
+    Off = Unsecured,
+    Unknown = UnknowIMEI
 }
 
 namespace FM6300Configurator.Common
@@ -326,11 +359,14 @@ namespace FM6300Configurator.Common
     }
 
     /// <summary>
-    /// Explicit codes that start at 1; there is no member for 0.
+    /// Explicit codes; 0 is the adapter's auto detection. Mode2 names code 2.
     /// </summary>
     public enum AllCanMode
     {
+        AutoDetection = 0x00,
         LvCan200 = 0x01,
-        AllCan300 = 0x02
+        AllCan300 = 0x02,
+        AstraCan125 = 0x03,
+        Mode2 = AllCan300
     }
 }

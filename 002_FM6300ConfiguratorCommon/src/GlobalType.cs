@@ -676,5 +676,14 @@ namespace FM6300Configurator.Common
         [RegularExpression("[+]?\\d{0,32}")]
         CodecTypes = 89,
 
+        /// <summary>
+        /// Answer to an incoming call (Bluetooth headset): 0 nothing, 1 hang up, 2 hang up and
+        /// position, 3 spy call, 4 auto answer.
+        /// </summary>
+        [GlobalParameter(Command = "BT", Name = "BT_OnCallAction")]
+        [DefaultValue(typeof(int), "0")]
+        [RegularExpression("[0-4]")]
+        OnCallAction = 90,
+
     }
 }

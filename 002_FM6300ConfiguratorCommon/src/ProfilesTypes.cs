@@ -54,6 +54,8 @@ namespace FM6300Configurator.Common
     {
         Unknow = 0,
         LoginFailed,
+        CommandTimeout,
+        LoginTimeout = LoginFailed,
     }
 
     public enum RecordMemmoryEnum

@@ -4,7 +4,6 @@ using InTheHand.Net.Sockets;
 using System;
 using System.IO.Ports;
 using System.Windows.Forms;
-using System.Windows.Threading;
 
 namespace FM6300Configurator.Protocol
 {

@@ -5,7 +5,6 @@ namespace FM6300Configurator.Protocol
     using System.IO.Ports;
     using System.Text;
     using System.Threading;
-    using FM6300Configurator.Common.ObjectModel;
     using FM6300Configurator.Protocol.FMEventArgs;
     using FM6300Configurator.Protocol.Parsing;
     using Jalterex.Configurator.Mapping;

@@ -101,8 +101,8 @@ namespace FM6300Configurator.Protocol
         /// </summary>
         private event EventHandler<FileTransmissionEventArgs> fileTransmissionProgressChanged
         {
-            add { cl += value; }
-            remove { cl -= value; }
+            add { _fileTransmissionInfoReceived += value; }
+            remove { _fileTransmissionInfoReceived -= value; }
         }
 
         public event EventHandler<DeviceFoundEventArgs> DeviceFound
@@ -146,21 +146,21 @@ namespace FM6300Configurator.Protocol
         }
 
         /// <summary>
-        /// Private event; handlers are stored in cm and raised by OnIboxDataReceived.
+        /// Private event; handlers are stored in _iboxMonitorDataReceived.
         /// </summary>
         private event EventHandler<IboxDataReceivedEventArgs> _IboxDataReceived
         {
-            add { cm += value; }
-            remove { cm -= value; }
+            add { _iboxMonitorDataReceived += value; }
+            remove { _iboxMonitorDataReceived -= value; }
         }
 
         /// <summary>
-        /// Private event; handlers are stored in cn.
+        /// Private event; handlers are stored in _lvCanMonitorDataReceived.
         /// </summary>
         private event EventHandler<LvCanDataReceivedEventArgs> _LvCanDataReceived
         {
-            add { cn += value; }
-            remove { cn -= value; }
+            add { _lvCanMonitorDataReceived += value; }
+            remove { _lvCanMonitorDataReceived -= value; }
         }
 
         public event EventHandler<ProfileSentEventArgs> ConfigurationSent
@@ -201,8 +201,8 @@ namespace FM6300Configurator.Protocol
 
         public event EventHandler<FileTransmissionEventArgs> FileTransmissionProgressChanged
         {
-            // The public event forwards to the private one, which stores handlers in cl; both
-            // names add to and remove from the same list.
+            // The public event forwards to the private one, which stores handlers in
+            // _fileTransmissionInfoReceived; both names add to and remove from the same list.
             add { fileTransmissionProgressChanged += value; }
             remove { fileTransmissionProgressChanged -= value; }
         }
@@ -260,9 +260,9 @@ namespace FM6300Configurator.Protocol
                         }
                         else
                         {
-                            // Running out of time without a valid code is reported with the Unlock
-                            // timeout reason.
-                            OnTimeout(TimeoutReason.Unlock);
+                            // Running out of time without a valid code is reported with the
+                            // CommandTimeout reason.
+                            OnTimeout(TimeoutReason.CommandTimeout);
                         }
                     }
                 }
@@ -411,7 +411,8 @@ namespace FM6300Configurator.Protocol
                 if (!Monitor.TryEnter(_port)) return;
 
                 _isBusy = true;
-                Thread.CurrentThread.Name = "ReadIboxData thread";
+                if (null == Thread.CurrentThread.Name)
+                    Thread.CurrentThread.Name = "ReadIboxData thread";
 
                 try
                 {
@@ -485,7 +486,7 @@ namespace FM6300Configurator.Protocol
         private ProfileReceivedResult AppendIboxData(Profile profile)
         {
             ProfileReceivedResult result = ProfileReceivedResult.Failed;
-            ProfileSetResponse.IboxDataResponse response = null;
+            Parsing.ProfileSetResponse.IboxDataResponse response = null;
             Stopwatch stopwatch = new Stopwatch();
             Debug("***** WAITING FOR Ibox DATA *****");
 
@@ -496,7 +497,7 @@ namespace FM6300Configurator.Protocol
             while (true)
             {
                 FillBuffer();
-                response = new ProfileSetResponse.IboxDataResponse();
+                response = new Parsing.ProfileSetResponse.IboxDataResponse();
                 response.Fill(_buffer.ToString(), profile);
                 // An empty but valid parse does not end the wait; only valid, non-empty data does.
                 if (response != null && (response == null || response.IsValid && !response.IsEmpty))
@@ -619,7 +620,8 @@ namespace FM6300Configurator.Protocol
                 if (!Monitor.TryEnter(_port)) return;
 
                 _isBusy = true;
-                Thread.CurrentThread.Name = "Unlock Thread";
+                if (null == Thread.CurrentThread.Name)
+                    Thread.CurrentThread.Name = "Unlock Thread";
 
                 try
                 {
@@ -792,7 +794,7 @@ namespace FM6300Configurator.Protocol
                         }
                         else
                         {
-                            OnTimeout(TimeoutReason.Unlock);
+                            OnTimeout(TimeoutReason.CommandTimeout);
                         }
                     }
                     else
@@ -863,7 +865,7 @@ namespace FM6300Configurator.Protocol
                         }
                         else
                         {
-                            OnTimeout(TimeoutReason.Unlock);
+                            OnTimeout(TimeoutReason.CommandTimeout);
                         }
                     }
                     else
@@ -921,7 +923,7 @@ namespace FM6300Configurator.Protocol
                         while (GpsSerialPortConstants.WaitVersionTimeout > diff.TotalMilliseconds);
 
                         // Any parsed response is reported through its SecurityOff flag; a missing
-                        // one raises an Unlock timeout.
+                        // one raises a command timeout.
                         if (response != null)
                         {
                             if (response.SecurityOff)
@@ -935,7 +937,7 @@ namespace FM6300Configurator.Protocol
                         }
                         else
                         {
-                            OnTimeout(TimeoutReason.Unlock);
+                            OnTimeout(TimeoutReason.CommandTimeout);
                         }
                     }
                     else
@@ -1012,8 +1014,8 @@ namespace FM6300Configurator.Protocol
                         else
                         {
                             // A missing or invalid connect response after login is reported with
-                            // the Login timeout reason.
-                            OnTimeout(TimeoutReason.Login);
+                            // the LoginTimeout reason.
+                            OnTimeout(TimeoutReason.LoginTimeout);
                         }
                     }
                     else

@@ -2,7 +2,6 @@ using FM6300Configurator.Common;
 using FM6300Configurator.Protocol.FMEventArgs;
 using FM6300Configurator.Protocol.Parsing;
 using FM6300Configurator.Protocol.Requesting;
-using FM6300Configurator.Protocol.Requesting.Bluetooth;
 using System;
 using System.Diagnostics;
 using System.Threading;
@@ -67,7 +66,7 @@ namespace FM6300Configurator.Protocol
                         }
                         else
                         {
-                            OnTimeout(TimeoutReason.Read);
+                            OnTimeout(TimeoutReason.CommandTimeout);
                         }
                     }
                     else
@@ -143,7 +142,7 @@ namespace FM6300Configurator.Protocol
                         }
                         else
                         {
-                            OnTimeout(TimeoutReason.Read);
+                            OnTimeout(TimeoutReason.CommandTimeout);
                         }
                     }
                     else
@@ -219,7 +218,7 @@ namespace FM6300Configurator.Protocol
                         }
                         else
                         {
-                            OnTimeout(TimeoutReason.Read);
+                            OnTimeout(TimeoutReason.CommandTimeout);
                         }
                     }
                     else
@@ -496,14 +495,14 @@ namespace FM6300Configurator.Protocol
 
         #region IBOX states
         /// <summary>
-        /// The cm handler is copied only by this null check, not into a local, before it is
-        /// invoked.
+        /// Raises IboxDataReceived. The _iboxDataReceived handler is copied only by this null check,
+        /// not into a local, before it is invoked.
         /// </summary>
         private void OnIboxDataReceived(bool result)
         {
-            if (cm != null)
+            if (_iboxDataReceived != null)
             {
-                cm(this, new IboxDataReceivedEventArgs(result));
+                _iboxDataReceived(this, new IboxDataReceivedEventArgs(result));
             }
         }
         #endregion
@@ -626,7 +625,7 @@ namespace FM6300Configurator.Protocol
                     if (null == getResetResponse || false == getResetResponse.ResetCount.HasValue)
                     {
                         Debug("***** RESET FAILED REASON UNKNOW *****");
-                        OnResetDevice("RESET FAILED", PortName, SecurityState.Unregistered, true, 0);
+                        OnResetDevice("RESET FAILED", PortName, SecurityState.Unknow, true, 0);
                         return;
                     }
                     int? resetCountBefore = getResetResponse.ResetCount;
@@ -646,7 +645,7 @@ namespace FM6300Configurator.Protocol
                     {
                         Debug("***** TIMEOUT *****");
                         LogBuffer();
-                        OnTimeout(TimeoutReason.Read);
+                        OnTimeout(TimeoutReason.CommandTimeout);
                         return;
                     }
 
@@ -684,7 +683,7 @@ namespace FM6300Configurator.Protocol
                     if (null == getResetResponse || false == getResetResponse.ResetCount.HasValue)
                     {
                         Debug("***** RESET FAILED REASON UNKNOW *****");
-                        OnResetDevice("RESET FAILED", PortName, SecurityState.Unregistered, true, 0);
+                        OnResetDevice("RESET FAILED", PortName, SecurityState.Unknow, true, 0);
                         return;
                     }
 
@@ -711,13 +710,13 @@ namespace FM6300Configurator.Protocol
                         }
                         else
                         {
-                            OnResetDevice("Unknow", PortName, SecurityState.Unregistered, true, 0);
+                            OnResetDevice("Unknow", PortName, SecurityState.Unknow, true, 0);
                         }
                         return;
                     }
 
                     Debug("***** RESET FAILED REASON UNKNOW *****");
-                    OnResetDevice("RESET FAILED", PortName, SecurityState.Unregistered, true, 0);
+                    OnResetDevice("RESET FAILED", PortName, SecurityState.Unknow, true, 0);
                 }
                 catch (Exception ex)
                 {

@@ -4,12 +4,10 @@ using System.IO.Ports;
 using System.Linq;
 using System.Threading;
 using FM6300Configurator.Common;
-using FM6300Configurator.Common.Mapping;
 using FM6300Configurator.Protocol.Parsing;
 using FM6300Configurator.Protocol.Requesting;
 using FM6300Configurator.Protocol.FMEventArgs;
 using System.Data;
-using FM6300Configurator.Common.Configurator;
 
 namespace FM6300Configurator.Protocol
 {
@@ -32,7 +30,8 @@ namespace FM6300Configurator.Protocol
                 // _isBusy is set only after the lock is held, so it reflects the job that owns the
                 // port and not one that was turned away.
                 _isBusy = true;
-                Thread.CurrentThread.Name = "Get paired BT devices thread";
+                if (null == Thread.CurrentThread.Name)
+                    Thread.CurrentThread.Name = "Get paired BT devices thread";
 
                 try
                 {
@@ -91,7 +90,8 @@ namespace FM6300Configurator.Protocol
                     return;
 
                 _isBusy = true;
-                Thread.CurrentThread.Name = "ActualProfile thread";
+                if (null == Thread.CurrentThread.Name)
+                    Thread.CurrentThread.Name = "ActualProfile thread";
 
                 try
                 {
@@ -132,7 +132,7 @@ namespace FM6300Configurator.Protocol
                         {
                             Debug("***** TIMEOUT *****");
                             LogBuffer();
-                            OnTimeout();
+                            OnTimeout(TimeoutReason.CommandTimeout);
                         }
                     }
                     else
@@ -192,7 +192,7 @@ namespace FM6300Configurator.Protocol
             {
                 Debug("***** TIMEOUT *****");
                 LogBuffer();
-                OnTimeout();
+                OnTimeout(TimeoutReason.CommandTimeout);
             }
         }
         #endregion
@@ -254,7 +254,7 @@ namespace FM6300Configurator.Protocol
                         {
                             Debug("***** TIMEOUT OR INVALID PeriodicInfoResponse*****");
                             LogBuffer();
-                            OnTimeout();
+                            OnTimeout(TimeoutReason.CommandTimeout);
                             // Returning inside try still runs finally, so the lock is released.
                             // GetFlashManufacturer is still called after a timeout.
                             return;
@@ -306,13 +306,13 @@ namespace FM6300Configurator.Protocol
         }
 
         /// <summary>
-        /// The event accessors pass subscriptions through to the co delegate that
-        /// OnDeviceIOInfoReceived invokes.
+        /// The event accessors pass subscriptions through to the _deviceIOInfoReceived delegate
+        /// that OnDeviceIOInfoReceived invokes.
         /// </summary>
         public event EventHandler<DeviceIOInfoEventArgs> DeveiceIOInfoReceived
         {
-            add { co += value; }
-            remove { co -= value; }
+            add { _deviceIOInfoReceived += value; }
+            remove { _deviceIOInfoReceived -= value; }
         }
 
         /// <summary>
@@ -321,8 +321,8 @@ namespace FM6300Configurator.Protocol
         /// </summary>
         protected virtual void OnDeviceIOInfoReceived(DeviceInfoResponse info)
         {
-            if (null != co)
-                co(this, new DeviceIOInfoEventArgs { info = info });
+            if (null != _deviceIOInfoReceived)
+                _deviceIOInfoReceived(this, new DeviceIOInfoEventArgs { info = info });
         }
         /// <summary>
         /// Reads the digital and analog I/O state. It uses the same retry and timeout pattern as
@@ -374,7 +374,7 @@ namespace FM6300Configurator.Protocol
                         {
                             Debug("***** TIMEOUT OR INVALID PeriodicInfoResponse*****");
                             LogBuffer();
-                            OnTimeout();
+                            OnTimeout(TimeoutReason.CommandTimeout);
                             return;
                         }
                         if (periodicInfoResp.IsValid)
@@ -401,19 +401,19 @@ namespace FM6300Configurator.Protocol
         }
 
         /// <summary>
-        /// The event accessors pass subscriptions through to the cp delegate that
-        /// OnLLSActiveAddressReceived invokes.
+        /// The event accessors pass subscriptions through to the _llsActiveAddressReceived
+        /// delegate that OnLLSActiveAddressReceived invokes.
         /// </summary>
         public event EventHandler<LLSActiveAddressEventArgs> LLActiveAdressReceived
         {
-            add { cp += value; }
-            remove { cp -= value; }
+            add { _llsActiveAddressReceived += value; }
+            remove { _llsActiveAddressReceived -= value; }
         }
 
         protected virtual void OnLLSActiveAddressReceived(GetActualLLSAddressResponse info)
         {
-            if (null != cp)
-                cp(this, new LLSActiveAddressEventArgs { info = info });
+            if (null != _llsActiveAddressReceived)
+                _llsActiveAddressReceived(this, new LLSActiveAddressEventArgs { info = info });
         }
 
         /// <summary>
@@ -467,7 +467,7 @@ namespace FM6300Configurator.Protocol
                         {
                             Debug("***** TIMEOUT OR INVALID LLS Scan Sensors *****");
                             LogBuffer();
-                            OnTimeout();
+                            OnTimeout(TimeoutReason.CommandTimeout);
                             return;
                         }
                         if (periodicInfoResp.IsValid)
@@ -553,7 +553,8 @@ namespace FM6300Configurator.Protocol
                     return;
 
                 _isBusy = true;
-                Thread.CurrentThread.Name = "WriteLLSPolynoms thread";
+                if (null == Thread.CurrentThread.Name)
+                    Thread.CurrentThread.Name = "WriteLLSPolynoms thread";
 
                 try
                 {
@@ -661,7 +662,8 @@ namespace FM6300Configurator.Protocol
                     return;
 
                 _isBusy = true;
-                Thread.CurrentThread.Name = "ReadLLSPolynoms thread";
+                if (null == Thread.CurrentThread.Name)
+                    Thread.CurrentThread.Name = "ReadLLSPolynoms thread";
 
                 DataTable dataTable = new DataTable();
 
@@ -759,7 +761,8 @@ namespace FM6300Configurator.Protocol
                     return;
 
                 _isBusy = true;
-                Thread.CurrentThread.Name = "ReadFMSData thread";
+                if (null == Thread.CurrentThread.Name)
+                    Thread.CurrentThread.Name = "ReadFMSData thread";
 
                 try
                 {
@@ -870,7 +873,8 @@ namespace FM6300Configurator.Protocol
                     return;
 
                 _isBusy = true;
-                Thread.CurrentThread.Name = "ReadLVCANData thread";
+                if (null == Thread.CurrentThread.Name)
+                    Thread.CurrentThread.Name = "ReadLVCANData thread";
 
                 try
                 {

@@ -7,7 +7,6 @@ using FM6300Configurator.Common;
 using FM6300Configurator.Protocol.FMEventArgs;
 using FM6300Configurator.Protocol.Parsing;
 using FM6300Configurator.Protocol.Requesting;
-using FM6300Configurator.Protocol.Requesting.Bluetooth;
 using Jalterex.Configurator.Mapping;
 using FM6300Configurator.Common.ParameterMapping;
 using InTheHand.Net;
@@ -16,8 +15,8 @@ using System.Diagnostics;
 using Jalterex.Logging;
 using System.Net.Sockets;
 using System.Windows;
+using System.Windows.Forms;
 using System.Linq;
-using FM6300Configurator.Protocol.Parsing.Responses;
 using System.Data;
 
 namespace FM6300Configurator.Protocol
@@ -41,7 +40,8 @@ namespace FM6300Configurator.Protocol
                 // _isBusy is set only after the lock is won and cleared in the finally block, so
                 // it reflects only the operation that holds _port.
                 _isBusy = true;
-                Thread.CurrentThread.Name = "ReadProfile thread";
+                if (null == Thread.CurrentThread.Name)
+                    Thread.CurrentThread.Name = "ReadProfile thread";
 
                 try
                 {
@@ -227,7 +227,8 @@ namespace FM6300Configurator.Protocol
                 if (!Monitor.TryEnter(_port))
                     return;
                 _isBusy = true;
-                Thread.CurrentThread.Name = "SaveProfile thread";
+                if (null == Thread.CurrentThread.Name)
+                    Thread.CurrentThread.Name = "SaveProfile thread";
 
                 try
                 {
@@ -373,19 +374,58 @@ namespace FM6300Configurator.Protocol
 
             // Parameters are mapped with Fm53ParameterMapping no matter which device is connected.
             ConfigurationParameterCreator creator = new ConfigurationParameterCreator(new Fm53ParameterMapping());
-            this.Debug("Genrating Binary Configuration");
+            Debug("Genrating Binary Configuration");
             var parameters = creator.CreateConfigParameters(profile);
             if ((parameters == null) || (parameters.Count == 0))
             {
-                this.Debug("No parameters to save!");
+                Debug("No parameters to save!");
                 full_config = new byte[1];
                 return 1;
             }
             ConfigurationWriterRaw writer = new ConfigurationWriterRaw();
-            var config = new Configuration(parameters);
+            var config = new Jalterex.Configurator.Mapping.Configuration(parameters);
             writer.Write(config, out full_config);
 
             return 0;
+        }
+
+        /// <summary>
+        /// Writes the profile with the steps of SendProfile: every global-parameter packet, each
+        /// waiting for its reply, then the save request and the device's flash reply. The write is
+        /// made a second time when the device did not confirm it. Returns 0 once ProfileSent has
+        /// been raised for a confirmed write, 1 when both attempts failed.
+        /// </summary>
+        private int serialPortWriteFm5xxxProfilesWithTwoSendAttempts(Profile profile, bool current, string currProfile)
+        {
+            var packets = CollectGlobalParameterPackets(profile);
+            for (int attempt = 1; attempt <= 2; attempt++)
+            {
+                bool allPacketsSent = true;
+                foreach (IRequestPacket pkt in packets)
+                {
+                    var response = Execute(pkt, TimeSpan.FromMilliseconds(GpsSerialPortConstants.AfterPacketSentTimeout));
+                    allPacketsSent &= response != null && response.IsValid;
+                }
+
+                ClearBuffer();
+                Send(new SaveProfileRequest(1));
+                ProfileFlashedResponse profPkt;
+                var stopWatch = Stopwatch.StartNew();
+                do
+                {
+                    FillBuffer();
+                    profPkt = new ProfileFlashedResponse(_buffer.ToString());
+                }
+                while (!profPkt.IsValid && !profPkt.Failed && stopWatch.ElapsedMilliseconds < GpsSerialPortConstants.DeviceFlashingTimeout);
+
+                Debug("***** WRITE ATTEMPT {0}: packets answered {1}, profile flashed {2} *****", attempt, allPacketsSent, profPkt.IsValid);
+                if (allPacketsSent && profPkt.IsValid)
+                {
+                    OnProfileSent(new ProfileSentEventArgs(ProfileSentResult.Sent));
+                    return 0;
+                }
+            }
+            return 1;
         }
 
 
@@ -574,9 +614,9 @@ namespace FM6300Configurator.Protocol
 
         #region protected methods
 
-        protected virtual void OnMessagereceived(string message, MessageStatus mStatus = MessageStatus.Normal)
+        protected virtual void OnMessagereceived(string message, MessageStatus mStatus = MessageStatus.Info)
         {
-            if (Messagereceived != null) Messagereceived(this, new MessageEventArgs(message, mStatus));
+            if (_messageReceived != null) _messageReceived(this, new MessageEventArgs(message, mStatus));
         }
 
         protected virtual void OnCodeReceived(string code)
@@ -584,94 +624,94 @@ namespace FM6300Configurator.Protocol
             // BeginInvoke runs the handlers on a thread-pool thread without waiting, and EndInvoke
             // is never called. This also throws when more than one handler is subscribed, because
             // a multicast delegate does not support BeginInvoke.
-            if (CodeReceived != null) CodeReceived.BeginInvoke(this, new CodeEventArgs(code), null, null);
+            if (_codeReceived != null) _codeReceived.BeginInvoke(this, new CodeEventArgs(code), null, null);
         }
 
         protected virtual void OnPortCloseCrash(string portName)
         {
-            if (PortCloseCrash != null) PortCloseCrash(this, new PortCrashEventArgs(portName));
+            if (_portCloseCrash != null) _portCloseCrash(this, new PortCrashEventArgs(portName));
         }
 
         protected virtual void OnAfterRegisterSimPin(string simpinState)
         {
-            if (AfterRegisterSimPin != null) AfterRegisterSimPin(this, new SimPinStateEventArgs(simpinState));
+            if (_afterRegisterSimPin != null) _afterRegisterSimPin(this, new SimPinStateEventArgs(simpinState));
         }
 
         protected virtual void OnSimPinStateReceived(string simpinState, PinState pinState)
         {
-            if (SimPinReceived != null) SimPinReceived(this, new PinStateEventArgs(simpinState, pinState));
+            if (_simpinStateReceived != null) _simpinStateReceived(this, new PinStateEventArgs(simpinState, pinState));
         }
 
         protected virtual void OniButtonDataReceived(string ibutton_id)
         {
-            if (iButtonDataReceived != null) iButtonDataReceived(this, new MessageEventArgs(ibutton_id, MessageStatus.Normal));
+            if (_iButtonIdReceived != null) _iButtonIdReceived(this, new MessageEventArgs(ibutton_id, MessageStatus.Info));
         }
 
         protected virtual void OnCamTestDataReceived(string result)
         {
-            if (camTestDataResult != null) camTestDataResult(this, new MessageEventArgs(result, MessageStatus.Normal));
+            if (_camTestDataRecived != null) _camTestDataRecived(this, new MessageEventArgs(result, MessageStatus.Info));
         }
 
         protected virtual void OnKeywordChanged(bool success, string answer)
         {
-            if (KeywordChanged != null) KeywordChanged(this, new ConfSecurityEventArgs(success, answer));
+            if (_keywordChanged != null) _keywordChanged(this, new ConfSecurityEventArgs(success, answer));
         }
 
         protected virtual void OnActualProfileReceived(int profileNr)
         {
-            if (ActualProfileReceived != null) ActualProfileReceived(this, new ActualProfileReceivedEventArgs(profileNr));
+            if (_actualProfileReceived != null) _actualProfileReceived(this, new ActualProfileReceivedEventArgs(profileNr));
         }
 
         protected virtual void OnCodeVersionReceived(FirmwareVersion firmvareVersion)
         {
-            if (CodeVersionReceived != null) CodeVersionReceived.BeginInvoke(this, new CodeVersionReceivedEventArgs(firmvareVersion), null, null);
+            if (_codeVersionReceived != null) _codeVersionReceived.BeginInvoke(this, new CodeVersionReceivedEventArgs(firmvareVersion), null, null);
         }
 
         protected virtual void OnBTQueryReceived(Dictionary<string,string> data)
         {
-            if (BTQueryResultsReceived != null) BTQueryResultsReceived(this, new BTQueryResultsReceivedArgs(data));
+            if (_btQueryResultsReceived != null) _btQueryResultsReceived(this, new BTQueryResultsReceivedArgs(data));
         }
 
         protected virtual void OnBTPairReceived(Dictionary<string, string> data)
         {
-            if (BTPairResultsReceived != null) BTPairResultsReceived(this, new BTQueryResultsReceivedArgs(data));
+            if (_btPairResultsReceived != null) _btPairResultsReceived(this, new BTQueryResultsReceivedArgs(data));
         }
 
         protected virtual void OnBTQueryButtonStateChanged(bool status)
         {
-            if (btQueryButtonClicked != null) btQueryButtonClicked.BeginInvoke(this, new BTQueryButtonReceivedEventArgs(status), null, null);
+            if (_btButtonQueryStatusReceived != null) _btButtonQueryStatusReceived.BeginInvoke(this, new BTQueryButtonReceivedEventArgs(status), null, null);
         }
 
         protected virtual void OnBTCancelQueryButtonStateChanged(bool status)
         {
-            if (btCancelQueryButtonClicked != null) btCancelQueryButtonClicked.BeginInvoke(this, new BTQueryButtonReceivedEventArgs(status), null, null);
+            if (_btButtonCancelQueryStatusReceived != null) _btButtonCancelQueryStatusReceived.BeginInvoke(this, new BTQueryButtonReceivedEventArgs(status), null, null);
         }
 
         protected virtual void OnBTPairButtonPressed(bool status)
         {
-            if (BTPairButtonPressed != null) BTPairButtonPressed.BeginInvoke(this, new BTQueryButtonReceivedEventArgs(status), null, null);
+            if (_btPairButtonStatusReceived != null) _btPairButtonStatusReceived.BeginInvoke(this, new BTQueryButtonReceivedEventArgs(status), null, null);
         }
 
         protected virtual void OnBTPairedJobDone(bool status)
         {
-            if (BTPairedJobDone != null) BTPairedJobDone.BeginInvoke(this, new BTQueryButtonReceivedEventArgs(status), null, null);
+            if (_btPairedjobdone != null) _btPairedjobdone.BeginInvoke(this, new BTQueryButtonReceivedEventArgs(status), null, null);
         }
 
         protected virtual void OnSecurityOff(bool success, string answer)
         {
-            if (SecurityTurnedOff != null) SecurityTurnedOff(this, new ConfSecurityEventArgs(success, answer));
+            if (_securityOff != null) _securityOff(this, new ConfSecurityEventArgs(success, answer));
         }
 
         protected virtual void OnFileTransmissionProgressChanged(int progressPercentage, TransmissionState state)
         {
-            if (FileTransmissionProgressChanged != null)
-                FileTransmissionProgressChanged(this, new FileTransmissionEventArgs(progressPercentage, state));
+            if (_fileTransmissionInfoReceived != null)
+                _fileTransmissionInfoReceived(this, new FileTransmissionEventArgs(progressPercentage, state));
         }
 
         protected virtual void OnResetDevice(string codeVersion, string portName, SecurityState security, bool loginRequired, byte loginCounter)
         {
-            if (SendResetCommandToDevice != null)
-                SendResetCommandToDevice.BeginInvoke(this, new DeviceResetEventArgs(codeVersion, portName, security, loginRequired, loginCounter), null, null);
+            if (_resetDeviceReceived != null)
+                _resetDeviceReceived.BeginInvoke(this, new DeviceResetEventArgs(codeVersion, portName, security, loginRequired, loginCounter), null, null);
 
         }
 
@@ -681,136 +721,134 @@ namespace FM6300Configurator.Protocol
 
         protected void OnAfterUnlock(bool success)
         {
-            if (AfterUnlock != null)
-                AfterUnlock(this, new SuccessEventArgs(success));
+            if (_afterUnlock != null)
+                _afterUnlock(this, new SuccessEventArgs(success));
         }
 
         protected void OnAfterLogin(bool success, byte attempsLeft)
         {
-            if (LoggedIn != null)
-                LoggedIn(this, new LoginEventArgs(success, attempsLeft));
+            if (_afterLogin != null)
+                _afterLogin(this, new LoginEventArgs(success, attempsLeft));
         }
 
         protected void OnAddKeyword(bool success, string requestAnswer)
         {
-            if (AddKeyword != null)
-                AddKeyword(this, new ConfSecurityEventArgs(success, requestAnswer));
+            if (_keywordAdded != null)
+                _keywordAdded(this, new ConfSecurityEventArgs(success, requestAnswer));
         }
 
         protected void OnVersionReceived(FirmwareVersion firmwareVersion)
         {
-            if (VersionReceived != null)
-                VersionReceived(this, new VersionRecievedEventArgs(firmwareVersion));
+            if (_versionReceived != null)
+                _versionReceived(this, new VersionRecievedEventArgs(firmwareVersion));
         }
 
         protected void OnHWVersionReceived(string hardwareVersion)
         {
-            if (HWVersionReceived != null)
-                HWVersionReceived(this, new HWVersionRecievedEventArgs(hardwareVersion));
+            if (_hwversionReceived != null)
+                _hwversionReceived(this, new HWVersionRecievedEventArgs(hardwareVersion));
 
             // Both events are raised with the same version, one after the other, on the calling
             // thread.
-            if (HWVersionReceived1 != null)
-                HWVersionReceived1(this, new HWVersionRecievedEventArgs(hardwareVersion));
+            if (_hwversionReceived2 != null)
+                _hwversionReceived2(this, new HWVersionRecievedEventArgs(hardwareVersion));
         }
 
         protected void OnDeviceSearchEnd(bool found, string portName, FM5XXXFoundEventArgs e)
         {
-            // This raises DeviceFound with the richer OnlyDeviceFoundEventArgs, so DeviceFound
-            // handlers may receive either this type or DeviceFoundEventArgs.
-            if (DeviceFound != null)
-                DeviceFound(this, new OnlyDeviceFoundEventArgs(found, portName, e.IMEI, e.FirmwareVersion, e.SecuritySatus, e.LoginRequired, e.LoginCount));
+            if (_deviceSearchEnded != null)
+                _deviceSearchEnded(this, new OnlyDeviceFoundEventArgs(found, portName, e.IMEI, e.FirmwareVersion, e.SecuritySatus, e.LoginRequired, e.LoginCount));
         }
 
         protected void OnFM5XXXFound(FM5XXXFoundEventArgs e)
         {
-            if (FM53Found != null)
-                FM53Found(this, e);
+            if (_FM5XXxFound != null)
+                _FM5XXxFound(this, e);
         }
 
         protected void OnFM5XXXFound(string imei, FirmwareVersion fwversion, SecurityState securityStatus, bool loginRequired, byte loginCounter)
         {
-            if (FM53Found != null)
-                FM53Found(this, new FM5XXXFoundEventArgs(imei, fwversion, securityStatus, loginRequired, loginCounter));
+            if (_FM5XXxFound != null)
+                _FM5XXxFound(this, new FM5XXXFoundEventArgs(imei, fwversion, securityStatus, loginRequired, loginCounter));
         }
 
         protected void OnError(Exception error)
         {
-            if (Error != null)
-                Error(this, new GpsSerialPortErrorEventArgs(error));
+            if (_error != null)
+                _error(this, new GpsSerialPortErrorEventArgs(error));
         }
 
         protected void OnDeviceFound(bool found, string portName)
         {
-            if (DeviceFound != null)
-                DeviceFound(this, new DeviceFoundEventArgs(found, portName));
+            if (_deviceFound != null)
+                _deviceFound(this, new DeviceFoundEventArgs(found, portName));
         }
 
         protected void OnProfileReceived(ProfileReceivedEventArgs args)
         {
-            if (ProfileReceived != null)
-                ProfileReceived(this, args);
+            if (_profileReceived != null)
+                _profileReceived(this, args);
         }
         protected void OnBtProfileReceived(ProfileReceivedEventArgs args)
         {
-            if (BtProfileReceived != null)
-                BtProfileReceived(this, args);
+            if (_bt_profileReceived != null)
+                _bt_profileReceived(this, args);
         }
 
         protected void OnProfileForVerificationReceived(ProfileReceivedEventArgs args)
         {
-            if (ProfileForVerificationReceived != null)
-                ProfileForVerificationReceived(this, args);
+            if (_profileForVerificationReceived != null)
+                _profileForVerificationReceived(this, args);
         }
 
         protected void OnProfileSent(ProfileSentEventArgs args)
         {
-            if (ProfileSent != null)
-                ProfileSent(this, args);
+            if (_profileSent != null)
+                _profileSent(this, args);
         }
 
         protected void OnImeiReceived(string imei)
         {
-            if (ImeiReceived != null)
-                ImeiReceived(this, new ImeiReceivedEventArgs(imei));
+            if (_imeiReceived != null)
+                _imeiReceived(this, new ImeiReceivedEventArgs(imei));
         }
 
         protected void OnIODeviceInfoReceived(string message)
         {
-            if (IODeviceInfoReceived != null)
-                IODeviceInfoReceived(this, new MessageEventArgs(message, MessageStatus.Normal));
+            if (_deveceIOInfoReceived != null)
+                _deveceIOInfoReceived(this, new MessageEventArgs(message, MessageStatus.Info));
         }
 
         protected void OnLLSPolynomsReceived(DataTable polynoms, bool result)
         {
-            if (LLSPolynomsReceived != null)
-                LLSPolynomsReceived(this, new LLSPolynomsReceivedEventArgs(polynoms, result));
+            if (_llsPolynomsReceived != null)
+                _llsPolynomsReceived(this, new LLSPolynomsReceivedEventArgs(polynoms, result));
         }
 
         private void OnFmsDataReceived(bool success, IList<string> canData)
         {
             // Copying the delegate into a local first means an unsubscribe on another thread
             // cannot make it null between the check and the call.
-            var handler = MaxObd2DataReceived;
+            var handler = _fmsDataReceived;
             if (handler != null) handler(this, new CanDataReceivedEventArgs(success, canData));
         }
 
         private void OnLvCanFmsDataReceived(bool result)
         {
-            if (LvCanDataReceived != null)
-                LvCanDataReceived(this, new LvCanDataReceivedEventArgs(result));
+            if (_lvCanDataReceived != null)
+                _lvCanDataReceived(this, new LvCanDataReceivedEventArgs(result));
         }
 
         protected void OnPingReceived()
         {
-            if (PingReceived != null)
-                PingReceived(this, EventArgs.Empty);
+            if (_pingReceived != null)
+                _pingReceived(this, EventArgs.Empty);
         }
 
         protected void OnTimeout(TimeoutReason tr)
         {
-            if (Timeout != null)
-                Timeout(this, new TimeoutEventArgs(tr));
+            if (_timeoutExtended != null)
+                _timeoutExtended(this, new TimeoutEventArgs(tr));
         }
 
         private void FillBuffer()

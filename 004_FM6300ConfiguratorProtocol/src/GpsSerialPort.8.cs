@@ -13,7 +13,6 @@ using FM6300Configurator.Protocol.FMEventArgs;
 
 using Jalterex.Logging;
 using FM6300Configurator.Protocol.Requesting;
-using FM6300Configurator.Common.Exceptions;
 using System.Windows.Forms;
 
 
@@ -107,7 +106,8 @@ namespace FM6300Configurator.Protocol
                     // loop can read it.
                     _isBusy = true;
 
-                    Thread.CurrentThread.Name = "ReadRecords thread";
+                    if (null == Thread.CurrentThread.Name)
+                        Thread.CurrentThread.Name = "ReadRecords thread";
 
                     try
                     {
@@ -147,7 +147,7 @@ namespace FM6300Configurator.Protocol
                              {
                                  Debug("***** TIMEOUT *****");
                                  LogBuffer();
-                                 OnTimeout(TimeoutReason.EXCHANGE);
+                                 OnTimeout(TimeoutReason.CommandTimeout);
                                  // Returning here still runs the finally block, so the lock is
                                  // released.
                                  return;
@@ -271,18 +271,18 @@ namespace FM6300Configurator.Protocol
         {
             add
             {
-                cj += value;
+                modemSetup += value;
             }
             remove
             {
-                cj -= value;
+                modemSetup -= value;
             }
         }
 
         protected virtual void OnModemSetup()
         {
-            if (cj != null)
-                cj(this, EventArgs.Empty);
+            if (modemSetup != null)
+                modemSetup(this, EventArgs.Empty);
         }
 
 
@@ -290,65 +290,65 @@ namespace FM6300Configurator.Protocol
         {
             add
             {
-                bq += value;
+                _dataValidated += value;
             }
             remove
             {
-                bq -= value;
+                _dataValidated -= value;
             }
         }
 
         protected void OnDataValidated(Dictionary<string, string> data)
         {
-            if (bq != null)
-                bq(this, new DataValidatedEventArgs(data));
+            if (_dataValidated != null)
+                _dataValidated(this, new DataValidatedEventArgs(data));
         }
         protected void OnRecordsInfoReceived(RecordsInfoResponse recordsInfo)
         {
-            if (cc != null)
-                cc(this, new RecordsInfoEventArgs(recordsInfo.Imei, recordsInfo.flashType, recordsInfo.DataBlocks));
+            if (_recordsInfoReceived != null)
+                _recordsInfoReceived(this, new RecordsInfoEventArgs(recordsInfo.Imei, recordsInfo.flashType, recordsInfo.DataBlocks));
         }
         public event EventHandler<RecordsInfoEventArgs> RecordsInfoReceived
         {
             add
             {
-                cc += value;
+                _recordsInfoReceived += value;
             }
             remove
             {
-                cc -= value;
+                _recordsInfoReceived -= value;
             }
         }
         protected void OnRecordsDataReceived(bool success, byte[] data, int blockNum)
         {
-            if (cd != null)
-                cd(this, new RecordsDataReceivedEventArgs(success, data, blockNum));
+            if (_recordsDataReceived != null)
+                _recordsDataReceived(this, new RecordsDataReceivedEventArgs(success, data, blockNum));
         }
         public event EventHandler<RecordsDataReceivedEventArgs> RecordsDataReceived
         {
             add
             {
-                cd += value;
+                _recordsDataReceived += value;
             }
             remove
             {
-                cd -= value;
+                _recordsDataReceived -= value;
             }
         }
         protected void OnFlashManReceived(string flashMan)
         {
-            if (ce != null)
-                ce(this, new FlashManRecievedEventArgs(flashMan));
+            if (_flashManReceived != null)
+                _flashManReceived(this, new FlashManRecievedEventArgs(flashMan));
         }
         public event EventHandler<FlashManRecievedEventArgs> FlashManReceived
         {
             add
             {
-                ce += value;
+                _flashManReceived += value;
             }
             remove
             {
-                ce -= value;
+                _flashManReceived -= value;
             }
         }
         private static void Log(string msg)
@@ -490,7 +490,8 @@ namespace FM6300Configurator.Protocol
                     _isBusy = true;
 
                     // naming .net thread
-                    Thread.CurrentThread.Name =  "WriteConfiguration thread";
+                    if (null == Thread.CurrentThread.Name)
+                        Thread.CurrentThread.Name =  "WriteConfiguration thread";
 
                     try
                     {
@@ -574,7 +575,7 @@ namespace FM6300Configurator.Protocol
                             }
                             else 
                             {
-                                OnMessagereceived(string.Format("Failure to save settings"), MessageStatus.Fatal);
+                                OnMessagereceived(string.Format("Failure to save settings"), MessageStatus.Error);
                             }
                             
                             // When sent has a value, the result comes out as profileSaved if all

@@ -2,13 +2,10 @@ using System;
 using System.Text;
 using System.IO.Ports;
 using FM6300Configurator.Common;
-using FM6300Configurator.Mapping;
-using FM6300Configurator.Mapping.ConfigurationItems;
 using FM6300Configurator.Protocol.Parsing;
 using Jalterex.Logging;
 using System.Windows.Forms;
 using Jalterex.IO;
-using fm = FM6300Configurator.Mapping.FM6300Mapping;
 using InTheHand.Net.Sockets;
 using InTheHand.Net;
 using FM6300Configurator.Protocol.Requesting;
@@ -112,8 +109,6 @@ namespace FM6300Configurator.Protocol
 
         private event EventHandler<global::FM6300Configurator.Protocol.FMEventArgs.BTQueryButtonReceivedEventArgs> _btIndividualButtonStatusReceived;
 
-        private event EventHandler<global::FM6300Configurator.Protocol.FMEventArgs.BTQueryResultsReceivedArgs> _btQueryResultsReceived;
-
         private event EventHandler<global::FM6300Configurator.Protocol.FMEventArgs.BTQueryResultsReceivedArgs> _btInterfaceQueryResultReceived;
 
         private event EventHandler<global::FM6300Configurator.Protocol.FMEventArgs.VersionRecievedEventArgs> _versionRecieved;
@@ -146,21 +141,9 @@ namespace FM6300Configurator.Protocol
 
         private event EventHandler<global::FM6300Configurator.Protocol.FMEventArgs.TimeoutEventArgs> _timeoutHappened;
 
-        private event EventHandler<global::FM6300Configurator.Protocol.FMEventArgs.CodeEventArgs> _codeReceived;
-
-        private event EventHandler<global::FM6300Configurator.Protocol.FMEventArgs.MessageEventArgs> _messageReceived;
-
         private event EventHandler<global::FM6300Configurator.Protocol.FMEventArgs.LLSPolynomsReceivedEventArgs> _loadingPolynomsReceived;
 
         private event EventHandler<global::FM6300Configurator.Protocol.FMEventArgs.CanDataReceivedEventArgs> _canDataReceived;
-
-        private event EventHandler<global::FM6300Configurator.Protocol.FMEventArgs.LvCanDataReceivedEventArgs> _lvCanDataReceived;
-
-        private event EventHandler<global::FM6300Configurator.Protocol.FMEventArgs.IboxDataReceivedEventArgs> _iboxDataReceived;
-
-        private event EventHandler<global::FM6300Configurator.Protocol.FMEventArgs.RecordsInfoEventArgs> _recordsInfoReceived;
-
-        private event EventHandler<global::FM6300Configurator.Protocol.FMEventArgs.RecordsDataReceivedEventArgs> _recordsDataReceived;
 
         private event EventHandler<global::FM6300Configurator.Protocol.FMEventArgs.FlashManRecievedEventArgs> _flashManRecieved;
 

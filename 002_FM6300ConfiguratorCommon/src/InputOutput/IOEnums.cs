@@ -119,6 +119,10 @@ namespace FM6300Configurator.Common.InputOutput
 
         OnChange = 0x05,
 
-        OnDeltaChange = 0x06
+        OnDeltaChange = 0x06,
+
+        DoNotUpload = 0x07,
+
+        UploadHighOrLowToAverage = 0x08
     }
 }

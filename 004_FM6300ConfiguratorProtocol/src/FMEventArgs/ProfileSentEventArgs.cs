@@ -14,6 +14,10 @@ namespace FM6300Configurator.Protocol.FMEventArgs
             _sent = sent;
         }
 
+        public ProfileSentEventArgs(ProfileSentResult result) : this(result == ProfileSentResult.Sent)
+        {
+        }
+
         public bool Sent
         {
             get

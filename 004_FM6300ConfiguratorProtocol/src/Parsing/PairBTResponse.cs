@@ -39,12 +39,12 @@ namespace FM6300Configurator.Protocol.Parsing
                 // constructing thread until the box is closed.
                 if (address.Equals("MODEMNOTREADY"))
                 {
-                    System.Windows.MessageBox.Show("Modem is not ready yet. Please allow modem to get in working mode. Usually it takes 1-2 minutes.", "Modem not ready");
+                    System.Windows.Forms.MessageBox.Show("Modem is not ready yet. Please allow modem to get in working mode. Usually it takes 1-2 minutes.", "Modem not ready");
                     GpsSerialPort.cancel_BT_Search = true;
                 }
                 if (address.Equals("BTPOWEROFF"))
                 {
-                    System.Windows.MessageBox.Show("In order to discover bluetooth devices, please configure your device with bluetooth power enabled in bluetooth power settings.", "Bluetooth power disabled");
+                    System.Windows.Forms.MessageBox.Show("In order to discover bluetooth devices, please configure your device with bluetooth power enabled in bluetooth power settings.", "Bluetooth power disabled");
                     GpsSerialPort.cancel_BT_Search = true;
                 }  
             }

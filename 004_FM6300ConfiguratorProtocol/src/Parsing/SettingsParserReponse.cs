@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
 using FM6300Configurator.Common.ParameterMapping;
-using FM6300Configurator.Common.Crc16Program;
+using static FM6300Configurator.Common.Crc16Program;
 using System.Globalization;
 using System.Text;
 using System.Windows;

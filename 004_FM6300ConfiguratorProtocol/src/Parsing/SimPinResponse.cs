@@ -47,15 +47,15 @@ namespace FM6300Configurator.Protocol.Parsing
                  // Order matters: success is tested first, and the other patterns match anywhere
                  // in the text, so a state containing several keywords takes the first hit.
                  if ( successSimpinStateRegex.Match( Response ).Success )
-                     return PinState.Success;
+                     return PinState.Accepted;
                  else if ( requireSimpinStateRegex.Match( Response ).Success )
-                     return PinState.Require;
+                     return PinState.Required;
                  else if ( initSimpinStateRegex.Match( Response ).Success )
                      return PinState.Init;
                  else if ( warningSimpinStateRegex.Match( Response ).Success )
                      return PinState.Warning;
                  else
-                     return PinState.None;
+                     return PinState.Unknow;
              } 
          }
 

@@ -16,7 +16,7 @@ namespace FM6300Configurator.Protocol.Requesting
 
         public override IResponsePacket ResponsePacket(string input)
         {
-            return new ProfileSetResponse.ProfileSetGprsResponse(input);
+            return new Parsing.ProfileSetResponse.ProfileSetGprsResponse(input);
         }
     }
 }
