@@ -6,7 +6,9 @@ namespace FM6300Configurator.Common
     {
         NotLoaded,
         Device,
-        File
+        File,
+        Undefined = NotLoaded,
+        Flash = Device
     }
 
     /// <summary>

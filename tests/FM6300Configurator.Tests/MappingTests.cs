@@ -13,7 +13,7 @@ namespace FM6300Configurator.Tests
 {
     public class MappingTests
     {
-        private static Profile ReadDefaultProfile()
+        internal static Profile ReadDefaultProfile()
         {
             using (var reader = new ProfileReader<Profile>())
             {
