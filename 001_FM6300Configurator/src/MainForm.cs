@@ -208,6 +208,7 @@ namespace FM6300Configurator
             // The LV-CAN scan button is wired here, so a scan reads data through the port into
             // that control's profile.
             ConfigControlManager.Instance.GetControl<LvCanUserControl>().ScanRequested += MainForm_ScanRequested;
+            ConfigControlManager.Instance.GetControl<IboxShellUserControl>().ScanRequested += MainForm_ScanRequested_Ibox;
         }
 
         private void MainForm_ScanRequested_Ibox(object sender, EventArgs e)

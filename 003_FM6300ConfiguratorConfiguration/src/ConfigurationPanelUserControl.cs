@@ -62,7 +62,7 @@ namespace FM6300Configurator.Configuration
                 }
                 else
                 {
-                    ClearDataBindings();
+                    RemoveDataBindings();
                 }
             }
         }
@@ -96,13 +96,47 @@ namespace FM6300Configurator.Configuration
             // them would re-register names that still exist and throw.
             if (InvokeRequired)
             {
-                Invoke(new MethodInvoker(ClearDataBindings));
+                Invoke(new MethodInvoker(RemoveDataBindings));
                 Invoke(new MethodInvoker(() => SetDataBindings(CurrentProfileNumber)));
             }
             else
             {
-                ClearDataBindings();
+                RemoveDataBindings();
                 SetDataBindings(CurrentProfileNumber);
+            }
+        }
+
+        /// <summary>
+        /// ClearDataBindings, after which the bindings it removed stop updating: under Mono a
+        /// removed Binding stays hooked to its control and its old list, and would go on writing
+        /// the control into the shared view's current row against the new binding.
+        /// </summary>
+        private void RemoveDataBindings()
+        {
+            var bindings = new List<Binding>();
+            CollectDataBindings(this, bindings);
+            ClearDataBindings();
+            var remainingBindings = new List<Binding>();
+            CollectDataBindings(this, remainingBindings);
+            foreach (var binding in bindings)
+            {
+                if (!remainingBindings.Contains(binding))
+                {
+                    binding.ControlUpdateMode = ControlUpdateMode.Never;
+                    binding.DataSourceUpdateMode = DataSourceUpdateMode.Never;
+                }
+            }
+        }
+
+        private static void CollectDataBindings(Control control, List<Binding> bindings)
+        {
+            foreach (Binding binding in control.DataBindings)
+            {
+                bindings.Add(binding);
+            }
+            foreach (Control child in control.Controls)
+            {
+                CollectDataBindings(child, bindings);
             }
         }
 
@@ -112,6 +146,12 @@ namespace FM6300Configurator.Configuration
 
         protected virtual void ClearDataBindings()
         {
+            // Bindings made through SetDataBindings go, so the next profile can bind them again.
+            foreach (var control in _controlsWithDataBinding)
+            {
+                control.DataBindings.Clear();
+            }
+            _controlsWithDataBinding.Clear();
         }
 
         #endregion DataBindings methods
@@ -138,7 +178,16 @@ namespace FM6300Configurator.Configuration
                                           return;
                                       }
 
-                                      e.Value = e.Value.ToString();
+                                      // A NumericUpDown gets the text it shows itself ("F" and
+                                      // its decimal places, 0 as "0.000000" with six): Mono's
+                                      // Binding pushes and pulls without a re-entrancy guard, so
+                                      // "0" against "0.000000" would chase each other until the
+                                      // stack overflows.
+                                      var upDown = ((Binding)sender).Control as NumericUpDown;
+                                      decimal number;
+                                      e.Value = upDown != null && decimal.TryParse(e.Value.ToString(), System.Globalization.NumberStyles.Float, null, out number)
+                                                    ? number.ToString("F" + upDown.DecimalPlaces)
+                                                    : e.Value.ToString();
                                   };
 
             binding.Parse += (sender, e) =>
@@ -174,8 +223,12 @@ namespace FM6300Configurator.Configuration
             DataView dataSource = table.DefaultView;
 
             // Keyed by table name, which is what SetDataSource and SetDataBindings look up by
-            // default.
-            return RegisterBindingSource(table.TableName, dataSource);
+            // default. Mono's BindingSource puts its own Filter (none) on the view it is given, so
+            // the view's filter is set again through it.
+            string rowFilter = dataSource.RowFilter;
+            BindingSource bindingSource = RegisterBindingSource(table.TableName, dataSource);
+            bindingSource.Filter = rowFilter;
+            return bindingSource;
         }
 
         protected BindingSource RegisterBindingSource<T>(string bindingSourceName, Expression<Func<Profile, T>> tableSelector) where T : DataTable
@@ -255,14 +308,44 @@ namespace FM6300Configurator.Configuration
 
             // Without a column, the property binds to the current list item itself.
             string columnName = bindingColumn == null ? string.Empty : bindingColumn.GetMemberInfo().Name;
-            Binding binding = control1.DataBindings.Add(propertyName, bindingSource, columnName, false,
-                                                        DataSourceUpdateMode.OnPropertyChanged);
+            // The handlers are set before the binding is added: Mono pushes the value as soon as
+            // the binding is added to a shown control.
+            var binding = new Binding(propertyName, bindingSource, columnName, false,
+                                      DataSourceUpdateMode.OnPropertyChanged);
 
             // Only NumericUpDown gets the string and number conversion handlers.
             if (control1 is NumericUpDown)
             {
                 SetBindingHandlers(binding);
             }
+            control1.DataBindings.Add(binding);
+        }
+
+        /// <summary>
+        /// The same binding with the table named before the control's property.
+        /// </summary>
+        protected void SetDataBindings<TControl, TName, TDataRow>(
+            TControl control,
+            Expression<Func<Profile, TypedTableBase<TDataRow>>> bindingTable,
+            Expression<Func<TControl, TName>> bindingProperty,
+            Expression<Func<TDataRow, object>> bindingColumn)
+            where TControl : Control
+            where TDataRow : DataRow
+        {
+            SetDataBindings(control, bindingProperty, bindingTable, bindingColumn);
+        }
+
+        /// <summary>
+        /// For DataBindingExtensions: only the property's name is read from the selector, so it
+        /// is taken over onto a selector of Control.
+        /// </summary>
+        internal void SetDataBindings<TDataRow>(Control control, LambdaExpression bindingProperty,
+            Expression<Func<Profile, TypedTableBase<TDataRow>>> bindingTable,
+            Expression<Func<TDataRow, object>> bindingColumn)
+            where TDataRow : DataRow
+        {
+            SetDataBindings(control, Expression.Lambda<Func<Control, object>>(bindingProperty.Body, Expression.Parameter(typeof(Control))),
+                            bindingTable, bindingColumn);
         }
 
         protected void SetDataSource<TDataGridView, TDataRow>(TDataGridView dataGridView, Expression<Func<Profile, TypedTableBase<TDataRow>>> tableSelector)

@@ -834,35 +834,35 @@ namespace FM6300Configurator.Configuration
             }
 
             // Binding Group "Analog measurement ranges"
-            analogInput12ComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.GlobalParameterAin12InputRange], "Value", false, DataSourceUpdateMode.OnPropertyChanged);
-            analogInput34ComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.GlobalParameterAin34InputRange], "Value", false, DataSourceUpdateMode.OnPropertyChanged);
+            analogInput12ComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.Ain_12], "Value", false, DataSourceUpdateMode.OnPropertyChanged);
+            analogInput34ComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.Ain_34], "Value", false, DataSourceUpdateMode.OnPropertyChanged);
 
             // The handler is attached before the mode binding so the first bound value runs it.
             // That sets _com1Index and the start/end byte state from the stored mode.
             com1ModeComboBox.SelectedIndexChanged += com1ModeComboBox_SelectedIndexChanged;
-            com1BaudrateComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.GlobalParameterCom1BaudRate], "Value", false, DataSourceUpdateMode.OnPropertyChanged);
-            com1ModeComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.GlobalParameterCom1WorkingMode], "Value", false, DataSourceUpdateMode.OnPropertyChanged);
-            com1TimestampComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.GlobalParameterCom1Ts_enable], "Value", false, DataSourceUpdateMode.OnPropertyChanged);
-            com1CmdIdNumericUpDown.DataBindings.Add("Text", _paramsBindingSrc[GlobalType.GlobalParameterCom1tsCmdId], "Value", false, DataSourceUpdateMode.OnPropertyChanged);
-            Com1ParityComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.CommunicationPort1ParityMode], "Value", false, DataSourceUpdateMode.OnPropertyChanged);
-            baudrateComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.GlobalParameterCom2BaudRate], "Value", false, DataSourceUpdateMode.OnPropertyChanged);
+            com1BaudrateComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.Com1x1], "Value", false, DataSourceUpdateMode.OnPropertyChanged);
+            com1ModeComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.Com1x2], "Value", false, DataSourceUpdateMode.OnPropertyChanged);
+            com1TimestampComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.Com1xTsampEnable], "Value", false, DataSourceUpdateMode.OnPropertyChanged);
+            com1CmdIdNumericUpDown.DataBindings.Add("Text", _paramsBindingSrc[GlobalType.Com1_id], "Value", false, DataSourceUpdateMode.OnPropertyChanged);
+            Com1ParityComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.Com1Parity], "Value", false, DataSourceUpdateMode.OnPropertyChanged);
+            baudrateComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.Com2x1], "Value", false, DataSourceUpdateMode.OnPropertyChanged);
             modeComboBox.SelectedIndexChanged += com2ModeComboBox_SelectedIndexChanged;
-            modeComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.GlobalParameterCom2WorkingMode], "Value", false, DataSourceUpdateMode.OnPropertyChanged);
-            com2TimestampComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.GlobalParameterCom2Ts_enable], "Value", false, DataSourceUpdateMode.OnPropertyChanged);
-            com2CmdIdNumericUpDown.DataBindings.Add("Text", _paramsBindingSrc[GlobalType.GlobalParameterCom2tsCmdId], "Value", false, DataSourceUpdateMode.OnPropertyChanged);
-            Com2ParityComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.CommunicationPort2ParityMode], "Value", false, DataSourceUpdateMode.OnPropertyChanged);
+            modeComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.Com2x3], "Value", false, DataSourceUpdateMode.OnPropertyChanged);
+            com2TimestampComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.Com2xTsampEnable], "Value", false, DataSourceUpdateMode.OnPropertyChanged);
+            com2CmdIdNumericUpDown.DataBindings.Add("Text", _paramsBindingSrc[GlobalType.Com2_id], "Value", false, DataSourceUpdateMode.OnPropertyChanged);
+            Com2ParityComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.Com2Parity], "Value", false, DataSourceUpdateMode.OnPropertyChanged);
 
-            j1708EnableComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.GlobalParameterj1708Enable], "Value", false, DataSourceUpdateMode.OnPropertyChanged);
-            tcpLinkModeBufferingcomboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.GlobalParameterTCPLinkBuffering], "Value", false, DataSourceUpdateMode.OnPropertyChanged);
+            j1708EnableComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.J1708Enable], "Value", false, DataSourceUpdateMode.OnPropertyChanged);
+            tcpLinkModeBufferingcomboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.TcpLinkModeBuffering], "Value", false, DataSourceUpdateMode.OnPropertyChanged);
 
-            rsSensor1NumericUpDown.DataBindings.Add("Text", _paramsBindingSrc[GlobalType.GlobalParameterRSensor1Enable], "Value", false, DataSourceUpdateMode.OnPropertyChanged);
-            rsSensor2NumericUpDown.DataBindings.Add("Text", _paramsBindingSrc[GlobalType.GlobalParameterRSensor2Enable], "Value", false, DataSourceUpdateMode.OnPropertyChanged);
-            rsSensor3NumericUpDown.DataBindings.Add("Text", _paramsBindingSrc[GlobalType.GlobalParameterRSensor3Enable], "Value", false, DataSourceUpdateMode.OnPropertyChanged);
-            rsSensor4NumericUpDown.DataBindings.Add("Text", _paramsBindingSrc[GlobalType.GlobalParameterRSensor4Enable], "Value", false, DataSourceUpdateMode.OnPropertyChanged);
-            rsSensor5NumericUpDown.DataBindings.Add("Text", _paramsBindingSrc[GlobalType.GlobalParameterRSensor5Enable], "Value", false, DataSourceUpdateMode.OnPropertyChanged);
-            rs485ActiveComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.GlobalParameterRsEnable], "Value", false, DataSourceUpdateMode.OnPropertyChanged);
-            rs485BaudComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.GlobalParameterRsBaudRate], "Value", false, DataSourceUpdateMode.OnPropertyChanged);
-            rs485ModeComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.GlobalParameterRsWorkingMode], "Value", false, DataSourceUpdateMode.OnPropertyChanged);
+            rsSensor1NumericUpDown.DataBindings.Add("Text", _paramsBindingSrc[GlobalType.RsSensor1], "Value", false, DataSourceUpdateMode.OnPropertyChanged);
+            rsSensor2NumericUpDown.DataBindings.Add("Text", _paramsBindingSrc[GlobalType.RsSensor2], "Value", false, DataSourceUpdateMode.OnPropertyChanged);
+            rsSensor3NumericUpDown.DataBindings.Add("Text", _paramsBindingSrc[GlobalType.RsSensor3], "Value", false, DataSourceUpdateMode.OnPropertyChanged);
+            rsSensor4NumericUpDown.DataBindings.Add("Text", _paramsBindingSrc[GlobalType.RsSensor4], "Value", false, DataSourceUpdateMode.OnPropertyChanged);
+            rsSensor5NumericUpDown.DataBindings.Add("Text", _paramsBindingSrc[GlobalType.RsSensor5], "Value", false, DataSourceUpdateMode.OnPropertyChanged);
+            rs485ActiveComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.Rs485Active], "Value", false, DataSourceUpdateMode.OnPropertyChanged);
+            rs485BaudComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.Rs485Baud], "Value", false, DataSourceUpdateMode.OnPropertyChanged);
+            rs485ModeComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.Rs485Mode], "Value", false, DataSourceUpdateMode.OnPropertyChanged);
 
             // The per-box handler is detached while binding so that the first bound value does not
             // filter lists before checkcan1_settings runs explicitly below.
@@ -872,37 +872,37 @@ namespace FM6300Configurator.Configuration
             Profile.GlobalParametersRow can1rw = _profile.GlobalParameters.FindById("23");
             if (can1rw.Value == "0")
                 can1rw.Value = "1";
-            can1PowerComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.GlobalParameterCan1Enable], "Value", false, DataSourceUpdateMode.OnPropertyChanged);
+            can1PowerComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.Can1Enable], "Value", false, DataSourceUpdateMode.OnPropertyChanged);
             can1PowerComboBox.SelectedIndexChanged += can1PowerComboBox_SelectedIndexChanged;
             // The op mode list is filtered before binding op mode, so the bound value is applied
             // to the final list.
             checkcan1_settings();
-            can1BaudrateComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.GlobalParameterCan1BaudRate], "Value", false, DataSourceUpdateMode.OnPropertyChanged);
-            can1OpModeComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.GlobalParameterCan1OpMode], "Value", false, DataSourceUpdateMode.OnPropertyChanged);
+            can1BaudrateComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.Can1Baudrate], "Value", false, DataSourceUpdateMode.OnPropertyChanged);
+            can1OpModeComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.Can1OpMode], "Value", false, DataSourceUpdateMode.OnPropertyChanged);
 
             can2PowerComboBox.SelectedIndexChanged -= can2PowerComboBox_SelectedIndexChanged;
-            can2PowerComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.GlobalParameterCan2Enable], "Value", false, DataSourceUpdateMode.OnPropertyChanged);
+            can2PowerComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.Can2Enable], "Value", false, DataSourceUpdateMode.OnPropertyChanged);
             can2PowerComboBox.SelectedIndexChanged += can2PowerComboBox_SelectedIndexChanged;
             // The CAN2 lists are filtered before their binding, for the same reason as CAN1.
             checkcan2_settings();
-            can2BaudrateComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.GlobalParameterCan2BaudRate], "Value", false, DataSourceUpdateMode.OnPropertyChanged);
-            can2OpModeComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.GlobalParameterCan2OpMode], "Value", false, DataSourceUpdateMode.OnPropertyChanged);
+            can2BaudrateComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.Can2Baudrate], "Value", false, DataSourceUpdateMode.OnPropertyChanged);
+            can2OpModeComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.Can2OpMode], "Value", false, DataSourceUpdateMode.OnPropertyChanged);
 
-            tachoIgnComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.GlobalParameterIgnitionID], "Value", false, DataSourceUpdateMode.OnPropertyChanged);
-            tachoDeviceComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.GlobalParameterTachoDevice], "Value", false, DataSourceUpdateMode.OnPropertyChanged);
-            altDownloadComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.GlobalParameterCustomCard], "Value", false, DataSourceUpdateMode.OnPropertyChanged);
+            tachoIgnComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.tachographIgnition], "Value", false, DataSourceUpdateMode.OnPropertyChanged);
+            tachoDeviceComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.tachoDevice], "Value", false, DataSourceUpdateMode.OnPropertyChanged);
+            altDownloadComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.altDownload], "Value", false, DataSourceUpdateMode.OnPropertyChanged);
 
-            webDDDTextBox.DataBindings.Add("Text", _paramsBindingSrc[GlobalType.GlobalParameterTachoServerAddress], "Value", false, DataSourceUpdateMode.OnPropertyChanged);
-            webDDDNumericUpDown.DataBindings.Add("Text", _paramsBindingSrc[GlobalType.GlobalParameterTachoServerPort], "Value", false, DataSourceUpdateMode.OnPropertyChanged);
-            webDDDComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.GlobalParameterTachoServerEnable], "Value", false, DataSourceUpdateMode.OnPropertyChanged);
-            webDDDDelayNumericUpDown.DataBindings.Add("Text", _paramsBindingSrc[GlobalType.GlobalParameterTachoServerInitialDelay], "Value", false, DataSourceUpdateMode.OnPropertyChanged);
+            webDDDTextBox.DataBindings.Add("Text", _paramsBindingSrc[GlobalType.webDDDDomain], "Value", false, DataSourceUpdateMode.OnPropertyChanged);
+            webDDDNumericUpDown.DataBindings.Add("Text", _paramsBindingSrc[GlobalType.webDDDPort], "Value", false, DataSourceUpdateMode.OnPropertyChanged);
+            webDDDComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.webDDDCB], "Value", false, DataSourceUpdateMode.OnPropertyChanged);
+            webDDDDelayNumericUpDown.DataBindings.Add("Text", _paramsBindingSrc[GlobalType.webDDDDelay], "Value", false, DataSourceUpdateMode.OnPropertyChanged);
             // This runs after the COM1 mode is bound, so the stored mode is checked against the
             // current hardware's list.
             checkKline();
-            com1StartByteUpDown.DataBindings.Add("Text", _paramsBindingSrc[GlobalType.GlobalParameterCom1StartChar], "Value", false, DataSourceUpdateMode.OnPropertyChanged);
-            com1EndByteUpDown.DataBindings.Add("Text", _paramsBindingSrc[GlobalType.GlobalParameterCom1EndChar], "Value", false, DataSourceUpdateMode.OnPropertyChanged);
-            com2StartByteUpDown.DataBindings.Add("Text", _paramsBindingSrc[GlobalType.GlobalParameterCom2StartChar], "Value", false, DataSourceUpdateMode.OnPropertyChanged);
-            com2EndByteUpDown.DataBindings.Add("Text", _paramsBindingSrc[GlobalType.GlobalParameterCom2EndChar], "Value", false, DataSourceUpdateMode.OnPropertyChanged);
+            com1StartByteUpDown.DataBindings.Add("Text", _paramsBindingSrc[GlobalType.Com1startbyte], "Value", false, DataSourceUpdateMode.OnPropertyChanged);
+            com1EndByteUpDown.DataBindings.Add("Text", _paramsBindingSrc[GlobalType.Com1endbyte], "Value", false, DataSourceUpdateMode.OnPropertyChanged);
+            com2StartByteUpDown.DataBindings.Add("Text", _paramsBindingSrc[GlobalType.Com2startbyte], "Value", false, DataSourceUpdateMode.OnPropertyChanged);
+            com2EndByteUpDown.DataBindings.Add("Text", _paramsBindingSrc[GlobalType.Com2endbyte], "Value", false, DataSourceUpdateMode.OnPropertyChanged);
             // From here on, mode changes made by the user again reset the matching baud rate.
             loading_profile = false;
         }

@@ -783,70 +783,70 @@ namespace FM6300Configurator.Configuration
             }
             // ReSharper restore UseObjectOrCollectionInitializer
 
-            enableDisableOnEventComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.ProfileChangeOnEvent],
+            enableDisableOnEventComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.PrChOnEvent],
                 "Value", false, DataSourceUpdateMode.OnPropertyChanged);
 
-            staticNavigationComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.EnableStaticNavigation],
+            staticNavigationComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.StatNav],
                 "Value", false, DataSourceUpdateMode.OnPropertyChanged);
-            staticNavDeactivationSrcComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.StaticNavDeactivationSrc],
+            staticNavDeactivationSrcComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.StatNavDeactSrc],
                 "Value", false, DataSourceUpdateMode.OnPropertyChanged);
-            sortingComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.SortRecordsMode],
+            sortingComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.RecordSort],
                 "Value", false, DataSourceUpdateMode.OnPropertyChanged);
-            activeDatalinkTimeoutNumericUpDown.DataBindings.Add("Text", _paramsBindingSrc[GlobalType.ActiveDataLinkTimeout],
+            activeDatalinkTimeoutNumericUpDown.DataBindings.Add("Text", _paramsBindingSrc[GlobalType.RecordTimeout],
                 "Value", false, DataSourceUpdateMode.OnPropertyChanged);
             dismissTsComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.DismissTs],
                 "Value", false, DataSourceUpdateMode.OnPropertyChanged);
 
-            saveRecToComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.SaveRecordsMode],
+            saveRecToComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.RecordMemory],
                 "Value", false, DataSourceUpdateMode.OnPropertyChanged);
 
-            codecTypeComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.Sendid],
+            codecTypeComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.CodecTypes],
               "Value", false, DataSourceUpdateMode.OnPropertyChanged);
 
-            satteliteSystemComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.GNSSstatic],
+            satteliteSystemComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.GNSS_SatelliteSystem],
                 "Value", false, DataSourceUpdateMode.OnPropertyChanged);
-            movementFilterStartNumericUpDown.DataBindings.Add("Text", _paramsBindingSrc[GlobalType.MovementStart],
+            movementFilterStartNumericUpDown.DataBindings.Add("Text", _paramsBindingSrc[GlobalType.Axl_X1],
                 "Value", false, DataSourceUpdateMode.OnPropertyChanged);
-            movementFilterStopNumericUpDown.DataBindings.Add("Text", _paramsBindingSrc[GlobalType.MovementStop],
+            movementFilterStopNumericUpDown.DataBindings.Add("Text", _paramsBindingSrc[GlobalType.Axl_X2],
                 "Value", false, DataSourceUpdateMode.OnPropertyChanged);
-            totalOdometerSouceComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.TotalMileSource],
-                "Value", false, DataSourceUpdateMode.OnPropertyChanged);
-
-
-            ntpModeComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.SyncModuleTime],
-                "Value", false, DataSourceUpdateMode.OnPropertyChanged);
-            gnssFixTmoForNTPNumericUpDown.DataBindings.Add("Text", _paramsBindingSrc[GlobalType.GNSSfixTmoForNTP],
-                "Value", false, DataSourceUpdateMode.OnPropertyChanged);
-
-            garminPingFilterComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.Dmpbis],
-                "Value", false, DataSourceUpdateMode.OnPropertyChanged);
-            garminUnicodeFilterComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.ANT_RegMode],
-                "Value", false, DataSourceUpdateMode.OnPropertyChanged);
-
-            sim1ApnTextBox.DataBindings.Add("Text", _paramsBindingSrc[GlobalType.WhitelistAuthSmsOrCall1],
-                "Value", false, DataSourceUpdateMode.OnPropertyChanged);
-            sim1UserTextBox.DataBindings.Add("Text", _paramsBindingSrc[GlobalType.GprsUsername],
-                "Value", false, DataSourceUpdateMode.OnPropertyChanged);
-            sim1PassTextBox.DataBindings.Add("Text", _paramsBindingSrc[GlobalType.GprsPassword],
-                "Value", false, DataSourceUpdateMode.OnPropertyChanged);
-
-            sim2ApnTextBox.DataBindings.Add("Text", _paramsBindingSrc[GlobalType.WhitelistAuthSmsOrCall2],
-                "Value", false, DataSourceUpdateMode.OnPropertyChanged);
-            sim2UserTextBox.DataBindings.Add("Text", _paramsBindingSrc[GlobalType.RemoteSettingsSmsPasswd],
-                "Value", false, DataSourceUpdateMode.OnPropertyChanged);
-            sim2PassTextBox.DataBindings.Add("Text", _paramsBindingSrc[GlobalType.RemoteSettingsCallPasswd],
+            totalOdometerSouceComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.TotalOdometerSource],
                 "Value", false, DataSourceUpdateMode.OnPropertyChanged);
 
 
-            bluetoothPowerComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.BluetoothPower],
+            ntpModeComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.NtpMode],
+                "Value", false, DataSourceUpdateMode.OnPropertyChanged);
+            gnssFixTmoForNTPNumericUpDown.DataBindings.Add("Text", _paramsBindingSrc[GlobalType.GNSS_FixTmoForNTP],
+                "Value", false, DataSourceUpdateMode.OnPropertyChanged);
+
+            garminPingFilterComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.GarminPing],
+                "Value", false, DataSourceUpdateMode.OnPropertyChanged);
+            garminUnicodeFilterComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.GarminUnicode],
+                "Value", false, DataSourceUpdateMode.OnPropertyChanged);
+
+            sim1ApnTextBox.DataBindings.Add("Text", _paramsBindingSrc[GlobalType.Apn1],
+                "Value", false, DataSourceUpdateMode.OnPropertyChanged);
+            sim1UserTextBox.DataBindings.Add("Text", _paramsBindingSrc[GlobalType.ApnUser1],
+                "Value", false, DataSourceUpdateMode.OnPropertyChanged);
+            sim1PassTextBox.DataBindings.Add("Text", _paramsBindingSrc[GlobalType.ApnPassword1],
+                "Value", false, DataSourceUpdateMode.OnPropertyChanged);
+
+            sim2ApnTextBox.DataBindings.Add("Text", _paramsBindingSrc[GlobalType.Apn2],
+                "Value", false, DataSourceUpdateMode.OnPropertyChanged);
+            sim2UserTextBox.DataBindings.Add("Text", _paramsBindingSrc[GlobalType.ApnUser2],
+                "Value", false, DataSourceUpdateMode.OnPropertyChanged);
+            sim2PassTextBox.DataBindings.Add("Text", _paramsBindingSrc[GlobalType.ApnPassword2],
+                "Value", false, DataSourceUpdateMode.OnPropertyChanged);
+
+
+            bluetoothPowerComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.BTPower],
             "Value", false, DataSourceUpdateMode.OnPropertyChanged);
-            btDin1TriggerEnableComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.Din1Enable],
+            btDin1TriggerEnableComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.BTDin1Enable],
             "Value", false, DataSourceUpdateMode.OnPropertyChanged);
-            btDin2TriggerEnableComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.Din2Enable],
+            btDin2TriggerEnableComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.BTDin2Enable],
             "Value", false, DataSourceUpdateMode.OnPropertyChanged);
-            btDin3TriggerEnableComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.Din3Enable],
+            btDin3TriggerEnableComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.BTDin3Enable],
             "Value", false, DataSourceUpdateMode.OnPropertyChanged);
-            btDin4TriggerEnableComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.Din4Enable],
+            btDin4TriggerEnableComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.BTDin4Enable],
             "Value", false, DataSourceUpdateMode.OnPropertyChanged);
 
             // All four call trigger combos use the same Eventnum list. Each gets its own
@@ -856,40 +856,40 @@ namespace FM6300Configurator.Configuration
             btCallTriggerComboBox1.DisplayMember = "AuthPhoneNum";
             // The stored value is an index into Eventnum. It is applied before the binding is
             // added, and it throws if the stored text is not an integer.
-            btCallTriggerComboBox1.SelectedIndex = int.Parse(_profile.GlobalParameters.FindById(((int)GlobalType.Din1Action).ToString(CultureInfo.InvariantCulture)).Value);
+            btCallTriggerComboBox1.SelectedIndex = int.Parse(_profile.GlobalParameters.FindById(((int)GlobalType.BTDin1Number).ToString(CultureInfo.InvariantCulture)).Value);
             // Formatting is on (true) so the string Value converts to the int SelectedIndex and
             // back.
-            btCallTriggerComboBox1.DataBindings.Add("SelectedIndex", _profile.GlobalParameters.FindById(((int)GlobalType.Din1Action).ToString(CultureInfo.InvariantCulture)), "Value", true, DataSourceUpdateMode.OnPropertyChanged);
+            btCallTriggerComboBox1.DataBindings.Add("SelectedIndex", _profile.GlobalParameters.FindById(((int)GlobalType.BTDin1Number).ToString(CultureInfo.InvariantCulture)), "Value", true, DataSourceUpdateMode.OnPropertyChanged);
 
 
             btCallTriggerComboBox2.BindingContext = new BindingContext();
             btCallTriggerComboBox2.DataSource = _profile.Eventnum;
             btCallTriggerComboBox2.DisplayMember = "AuthPhoneNum";
-            btCallTriggerComboBox2.SelectedIndex = int.Parse(_profile.GlobalParameters.FindById(((int)GlobalType.Din2Action).ToString(CultureInfo.InvariantCulture)).Value);
-            btCallTriggerComboBox2.DataBindings.Add("SelectedIndex", _profile.GlobalParameters.FindById(((int)GlobalType.Din2Action).ToString(CultureInfo.InvariantCulture)), "Value", true, DataSourceUpdateMode.OnPropertyChanged);
+            btCallTriggerComboBox2.SelectedIndex = int.Parse(_profile.GlobalParameters.FindById(((int)GlobalType.BTDin2Number).ToString(CultureInfo.InvariantCulture)).Value);
+            btCallTriggerComboBox2.DataBindings.Add("SelectedIndex", _profile.GlobalParameters.FindById(((int)GlobalType.BTDin2Number).ToString(CultureInfo.InvariantCulture)), "Value", true, DataSourceUpdateMode.OnPropertyChanged);
 
             btCallTriggerComboBox3.BindingContext = new BindingContext();
             btCallTriggerComboBox3.DataSource = _profile.Eventnum;
             btCallTriggerComboBox3.DisplayMember = "AuthPhoneNum";
-            btCallTriggerComboBox3.SelectedIndex = int.Parse(_profile.GlobalParameters.FindById(((int)GlobalType.Din3Action).ToString(CultureInfo.InvariantCulture)).Value);
-            btCallTriggerComboBox3.DataBindings.Add("SelectedIndex", _profile.GlobalParameters.FindById(((int)GlobalType.Din3Action).ToString(CultureInfo.InvariantCulture)), "Value", true, DataSourceUpdateMode.OnPropertyChanged);
+            btCallTriggerComboBox3.SelectedIndex = int.Parse(_profile.GlobalParameters.FindById(((int)GlobalType.BTDin3Number).ToString(CultureInfo.InvariantCulture)).Value);
+            btCallTriggerComboBox3.DataBindings.Add("SelectedIndex", _profile.GlobalParameters.FindById(((int)GlobalType.BTDin3Number).ToString(CultureInfo.InvariantCulture)), "Value", true, DataSourceUpdateMode.OnPropertyChanged);
 
             btCallTriggerComboBox4.BindingContext = new BindingContext();
             btCallTriggerComboBox4.DataSource = _profile.Eventnum;
             btCallTriggerComboBox4.DisplayMember = "AuthPhoneNum";
-            btCallTriggerComboBox4.SelectedIndex = int.Parse(_profile.GlobalParameters.FindById(((int)GlobalType.Din4Action).ToString(CultureInfo.InvariantCulture)).Value);
-            btCallTriggerComboBox4.DataBindings.Add("SelectedIndex", _profile.GlobalParameters.FindById(((int)GlobalType.Din4Action).ToString(CultureInfo.InvariantCulture)), "Value", true, DataSourceUpdateMode.OnPropertyChanged);
+            btCallTriggerComboBox4.SelectedIndex = int.Parse(_profile.GlobalParameters.FindById(((int)GlobalType.BTDin4Number).ToString(CultureInfo.InvariantCulture)).Value);
+            btCallTriggerComboBox4.DataBindings.Add("SelectedIndex", _profile.GlobalParameters.FindById(((int)GlobalType.BTDin4Number).ToString(CultureInfo.InvariantCulture)), "Value", true, DataSourceUpdateMode.OnPropertyChanged);
 
 
             OnCallActionComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.OnCallAction],
             "Value", false, DataSourceUpdateMode.OnPropertyChanged);
-            RecPingComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.RecordPingMode],
+            RecPingComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.RecordPing],
            "Value", false, DataSourceUpdateMode.OnPropertyChanged);
-            RecPingNumericUpDown.DataBindings.Add("Text", _paramsBindingSrc[GlobalType.RecordPingPeriod],
+            RecPingNumericUpDown.DataBindings.Add("Text", _paramsBindingSrc[GlobalType.RecordPingTmo],
          "Value", false, DataSourceUpdateMode.OnPropertyChanged);
 
 
-            autocalibrationComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.Autocalibration],
+            autocalibrationComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.AxlAutocalibration],
     "Value", false, DataSourceUpdateMode.OnPropertyChanged);
 
             // Runs after the bindings exist, so the list that matches the hardware is chosen and

@@ -33,13 +33,13 @@ namespace FM6300Configurator.Configuration
             var iboxIoElements = new List<IoElement>();
             var geoFrameIoElements = new List<IoElement>();
 
-            standardIoElements.AddRange(IoElementFactory.GetIoElements(IoGroup.Standard));
-            lvCanIoElements.AddRange(IoElementFactory.GetIoElements(IoGroup.LvCanStandard));
-            mCanIoElements.AddRange(IoElementFactory.GetIoElements(IoGroup.MCANFMS));
-            fmsCanIoElements.AddRange(IoElementFactory.GetIoElements(IoGroup.IOFMS));
+            standardIoElements.AddRange(IoElementFactory.GetIoElements(IoGroup.BaseIo));
+            lvCanIoElements.AddRange(IoElementFactory.GetIoElements(IoGroup.LvCanIo));
+            mCanIoElements.AddRange(IoElementFactory.GetIoElements(IoGroup.ManualCan));
+            fmsCanIoElements.AddRange(IoElementFactory.GetIoElements(IoGroup.FmsCan));
             mobileyeIoElements.AddRange(IoElementFactory.GetIoElements(IoGroup.Mobileye));
-            iboxIoElements.AddRange(IoElementFactory.GetIoElements(IoGroup.IBOX));
-            geoFrameIoElements.AddRange(IoElementFactory.GetIoElements(IoGroup.GeoFrames));
+            iboxIoElements.AddRange(IoElementFactory.GetIoElements(IoGroup.Ibox));
+            geoFrameIoElements.AddRange(IoElementFactory.GetIoElements(IoGroup.GeoFenceFrame));
 
             StandardIoElements = standardIoElements.ToArray();
             LvCanIoElements = lvCanIoElements.ToArray();

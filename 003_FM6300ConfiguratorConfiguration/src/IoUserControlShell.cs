@@ -15,7 +15,7 @@ namespace FM6300Configurator.Configuration
         {
             InitializeComponent();
 
-            var ioElements = IoElementUserControlFactory.Create(Common.InputOutput.IoGroup.Standard).ToArray();
+            var ioElements = IoElementUserControlFactory.Create(Common.InputOutput.IoGroup.BaseIo).ToArray();
             _ioListUserControl = new IoListUserControl(ioElements);
             elementHost.Child = _ioListUserControl;
             elementHost.CreateControl();

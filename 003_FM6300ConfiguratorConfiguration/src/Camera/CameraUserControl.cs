@@ -1,5 +1,4 @@
 using FM6300Configurator.Configuration.Extensions;
-using FM6300Configurator.Protocol.ConfigurationStructure;
 using System;
 using System.Collections.Generic;
 using System.Configuration;

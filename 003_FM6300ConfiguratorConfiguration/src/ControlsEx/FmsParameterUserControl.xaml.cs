@@ -25,31 +25,31 @@ namespace FM6300Configurator.Configuration.ControlsEx
         /// </summary>
         private static readonly KeyValuePair<byte, string>[] SendDataStatus =
         {
-            new KeyValuePair<byte, string>(0, Resources.Disable),
-            new KeyValuePair<byte, string>(1, Resources.SendToServer_OnLow),
-            new KeyValuePair<byte, string>(2, Resources.SendToServer_OnHigh),
-            new KeyValuePair<byte, string>(3, Resources.SendToServer_OnPanic),
-            new KeyValuePair<byte, string>(4, Resources.Priority_SW21),
-            new KeyValuePair<byte, string>(5, Resources.Priority_SW22),
-            new KeyValuePair<byte, string>(6, Resources.Priority_SW23),
-            new KeyValuePair<byte, string>(7, Resources.Priority_SW24)
+            new KeyValuePair<byte, string>(0, Properties.Resources.Disable),
+            new KeyValuePair<byte, string>(1, Properties.Resources.SendToServer_OnLow),
+            new KeyValuePair<byte, string>(2, Properties.Resources.SendToServer_OnHigh),
+            new KeyValuePair<byte, string>(3, Properties.Resources.SendToServer_OnPanic),
+            new KeyValuePair<byte, string>(4, Properties.Resources.Priority_SW21),
+            new KeyValuePair<byte, string>(5, Properties.Resources.Priority_SW22),
+            new KeyValuePair<byte, string>(6, Properties.Resources.Priority_SW23),
+            new KeyValuePair<byte, string>(7, Properties.Resources.Priority_SW24)
         };
 
         private static readonly KeyValuePair<byte, string>[] DataAcquisitionStatus6 =
         {
-            new KeyValuePair<byte, string>(0, Resources.EventOnExit),
-            new KeyValuePair<byte, string>(1, Resources.EventOnEntrance),
-            new KeyValuePair<byte, string>(2, Resources.EventOnBoth),
-            new KeyValuePair<byte, string>(3, Resources.Monitoring),
-            new KeyValuePair<byte, string>(4, Resources.Hysteresis),
-            new KeyValuePair<byte, string>(5, Resources.OnChange),
-            new KeyValuePair<byte, string>(6, Resources.OnDeltaChange)
+            new KeyValuePair<byte, string>(0, Properties.Resources.EventOnExit),
+            new KeyValuePair<byte, string>(1, Properties.Resources.EventOnEntrance),
+            new KeyValuePair<byte, string>(2, Properties.Resources.EventOnBoth),
+            new KeyValuePair<byte, string>(3, Properties.Resources.Monitoring),
+            new KeyValuePair<byte, string>(4, Properties.Resources.Hysteresis),
+            new KeyValuePair<byte, string>(5, Properties.Resources.OnChange),
+            new KeyValuePair<byte, string>(6, Properties.Resources.OnDeltaChange)
         };
 
         private static readonly KeyValuePair<byte, string>[] DataAcquisitionStatus2 =
         {
-            new KeyValuePair<byte, string>(3, Resources.Monitoring),
-            new KeyValuePair<byte, string>(5, Resources.OnChange)
+            new KeyValuePair<byte, string>(3, Properties.Resources.Monitoring),
+            new KeyValuePair<byte, string>(5, Properties.Resources.OnChange)
         };
 
         private Profile Profile;
@@ -313,7 +313,7 @@ namespace FM6300Configurator.Configuration.ControlsEx
                         // Both columns report the same warning, so both spinners are marked while
                         // HighLevel is below LowLevel; equal limits are accepted.
                         if (HighLevel < LowLevel)
-                            return Resources.HighLevelLowLevelWarning;
+                            return Properties.Resources.HighLevelLowLevelWarning;
                         break;
                 }
                 return null;

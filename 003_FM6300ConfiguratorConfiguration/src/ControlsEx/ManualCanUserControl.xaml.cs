@@ -23,16 +23,16 @@ namespace FM6300Configurator.Configuration.ControlsEx
         /// </summary>
         private readonly KeyValuePair<byte, string>[] _canTypeIdOptions =
         {
-            new KeyValuePair<byte, string>(0, Resources.canTypeId_Standard),
-            new KeyValuePair<byte, string>(1, Resources.canTypeId_Extended)
+            new KeyValuePair<byte, string>(0, Properties.Resources.canTypeId_Standard),
+            new KeyValuePair<byte, string>(1, Properties.Resources.canTypeId_Extended)
         };
 
         private readonly KeyValuePair<byte, string>[] _canSendOptions =
         {
-            new KeyValuePair<byte, string>(0, Resources.Disabled),
-            new KeyValuePair<byte, string>(1, Resources.Low),
-            new KeyValuePair<byte, string>(2, Resources.High),
-            new KeyValuePair<byte, string>(3, Resources.Priority_Panic)
+            new KeyValuePair<byte, string>(0, Properties.Resources.Disabled),
+            new KeyValuePair<byte, string>(1, Properties.Resources.Low),
+            new KeyValuePair<byte, string>(2, Properties.Resources.High),
+            new KeyValuePair<byte, string>(3, Properties.Resources.Priority_Panic)
         };
 
         private string _propertyInputName;
@@ -148,8 +148,8 @@ namespace FM6300Configurator.Configuration.ControlsEx
 
         private void Localize()
         {
-            MostSignificantByteTextBlock.Text = Resources.MostSignificantByte_Short;
-            LeastSignificantByteTextBlock.Text = Resources.LeastSignificantByte_Short;
+            MostSignificantByteTextBlock.Text = Properties.Resources.MostSignificantByte_Short;
+            LeastSignificantByteTextBlock.Text = Properties.Resources.LeastSignificantByte_Short;
         }
 
         [NotifyPropertyChangedInvocator]

@@ -4,8 +4,6 @@ using System.ComponentModel;
 using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
-using FM6300Configurator.Common.Model;
-using FM6300Configurator.Configuration.Containers;
 using FM6300Configurator.Configuration.Extensions;
 using FM6300Configurator.Configuration.Properties;
 

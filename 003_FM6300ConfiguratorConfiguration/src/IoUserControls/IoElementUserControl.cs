@@ -82,7 +82,7 @@ namespace FM6300Configurator.Configuration.IoUserControls
 
         private bool GetIsIoEnabled()
         {
-            return RowView != null && Convert.ToByte(RowView["Priority"]) != (int)IoPriority.Off;
+            return RowView != null && Convert.ToByte(RowView["Priority"]) != (int)IoPriority.Disabled;
         }
 
         private void SetIsIoEnabled(bool value)
@@ -98,7 +98,7 @@ namespace FM6300Configurator.Configuration.IoUserControls
             }
             else
             {
-                Priority = IoPriority.Off;
+                Priority = IoPriority.Disabled;
                 OnPropertyChanged("Disable");
             }
         }
@@ -152,7 +152,7 @@ namespace FM6300Configurator.Configuration.IoUserControls
             {
                 // An Off row reports Low so the priority combo shows a selectable value while the
                 // element is disabled; the stored Off is kept, and Enable still reads it.
-                if (RowView != null && Convert.ToByte(RowView["Priority"]) == (int)IoPriority.Off)
+                if (RowView != null && Convert.ToByte(RowView["Priority"]) == (int)IoPriority.Disabled)
                     return IoPriority.Low; // Пример: при данном условии возвращается Low, но в базе значение как было изначально.
                 else { 
                     // With no RowView this branch throws on the null row, so the getter needs
@@ -243,17 +243,17 @@ namespace FM6300Configurator.Configuration.IoUserControls
                 {
                     case "Priority":
                     case "IoEvent":
-                        // Change events are rejected at HighNoGprs and any higher priority value.
-                        if (IoEvent == IoEvent.Change && (int)Priority >= (int)IoPriority.HighNoGprs)
+                        // Change events are rejected at SW21 and any higher priority value.
+                        if (IoEvent == IoEvent.OnChange && (int)Priority >= (int)IoPriority.SW21)
                         {
-                            return string.Format(Resources.wrongPriority, Priority, IoEvent, '\n');
+                            return string.Format(Properties.Resources.wrongPriority, Priority, IoEvent, '\n');
                         }
                         break;
                     case "LowLevel":
                     case "HighLevel":
                         if (HighLevel < LowLevel)
                         {
-                            return Resources.HighLevelLowLevelWarning;
+                            return Properties.Resources.HighLevelLowLevelWarning;
                         }
                         // Из документации: "Размах аналоговых входов DA1, DA2 в миллиВольтах
                         // (таблица допустимых диапазонов):
@@ -269,14 +269,14 @@ namespace FM6300Configurator.Configuration.IoUserControls
                             {
                                 if (this.HighLevel > 10000)
                                 {
-                                    return string.Format(Resources.wrongAinRange, 10);
+                                    return string.Format(Properties.Resources.wrongAinRange, 10);
                                 }
                             }
                             else
                             {
                                 if (this.HighLevel > 30000)
                                 {
-                                    return string.Format(Resources.wrongAinRange, 30);
+                                    return string.Format(Properties.Resources.wrongAinRange, 30);
                                 }
                             }
                         }
@@ -289,14 +289,14 @@ namespace FM6300Configurator.Configuration.IoUserControls
                             {
                                 if (this.HighLevel > 10000)
                                 {
-                                    return string.Format(Resources.wrongAinRange, 10);
+                                    return string.Format(Properties.Resources.wrongAinRange, 10);
                                 }
                             }
                             else
                             {
                                 if (this.HighLevel > 30000)
                                 {
-                                    return string.Format(Resources.wrongAinRange, 30);
+                                    return string.Format(Properties.Resources.wrongAinRange, 30);
                                 }
                             }
                         }

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using FM6300Configurator.Common;
 using FM6300Configurator.Common.InputOutput;
-using FM6300Configurator.Common.Protocol.Entities;
 using FM6300Configurator.Configuration.Annotations;
 using FM6300Configurator.Configuration.Properties;
 
@@ -25,13 +24,13 @@ namespace FM6300Configurator.Configuration.IoUserControls
 
         public IoListUserControl(IEnumerable<IIoElement> ioElementControls) : this()
         {
-            Name.Text = Resources.PropertyInput;
-            Enabled.Content = Resources.Enabled;
-            Priority.Text = Resources.Priority;
-            LowLevel.Text = Resources.LowLevel;
-            HighLevel.Text = Resources.HighLevel;
-            GenerateEvent.Text = Resources.GenerateEvent;
-            AveragingConstant.Text = Resources.AveragingConstant;
+            Name.Text = Properties.Resources.PropertyInput;
+            Enabled.Content = Properties.Resources.Enabled;
+            Priority.Text = Properties.Resources.Priority;
+            LowLevel.Text = Properties.Resources.LowLevel;
+            HighLevel.Text = Properties.Resources.HighLevel;
+            GenerateEvent.Text = Properties.Resources.GenerateEvent;
+            AveragingConstant.Text = Properties.Resources.AveragingConstant;
             Elements = new List<IIoElement>();
             foreach (var element in ioElementControls)
             {

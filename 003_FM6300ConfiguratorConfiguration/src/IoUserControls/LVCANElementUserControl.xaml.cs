@@ -257,7 +257,7 @@ namespace FM6300Configurator.Configuration.IoUserControls
 
         public IoEvent IoEvent
         {
-            get { return RowView != null ? (IoEvent)Convert.ToByte(RowView["GenerateEvent"]) : IoEvent.Disabled; }
+            get { return RowView != null ? (IoEvent)Convert.ToByte(RowView["GenerateEvent"]) : IoEvent.OnExit; }
             set
             {
                 if (RowView == null)

@@ -19,7 +19,7 @@ namespace FM6300Configurator.Configuration.KlineUserControls
 
             // Rows are materialized once, so the same control instances are hosted and bound
             // later.
-            var ioElements = KlineElementUserControlFactory.Create(IoGroup.KLine8).ToArray();
+            var ioElements = KlineElementUserControlFactory.Create(IoGroup.KlineInfo).ToArray();
 
             _KlineUserControl = new KlineUserControl(ioElements);
             kLineElementHost.Child = _KlineUserControl;

@@ -57,7 +57,7 @@ namespace FM6300Configurator.Configuration.MobileyeUserControls
             // levels they depend on are hidden below.
             EventComboBox.ItemsSource = ioElement.OptionalEnabled
                                         ? eventComboBoxSource
-                                        : eventComboBoxSource.Where(x => x.Key == IoEvent.ON_RANGE || x.Key == IoEvent.OUT_RANGE);
+                                        : eventComboBoxSource.Where(x => x.Key == IoEvent.OnEntrance || x.Key == IoEvent.OnExit);
 
             LowIntegerUpDown.Minimum = ioElement.LowMin;
             LowIntegerUpDown.Maximum = ioElement.LowMax;
@@ -145,7 +145,7 @@ namespace FM6300Configurator.Configuration.MobileyeUserControls
         {
             // An item counts as enabled whenever its priority is anything other than DISABLED;
             // there is no separate enable column.
-            return RowView != null && Convert.ToByte(RowView["Priority"]) != (byte)MobileyePriority.DISABLED;
+            return RowView != null && Convert.ToByte(RowView["Priority"]) != (byte)MobileyePriority.Disabled;
         }
 
         private void SetIsIoEnabled(bool value)
@@ -160,12 +160,12 @@ namespace FM6300Configurator.Configuration.MobileyeUserControls
             {
                 // Enabling sets the priority to LOW_PRIORITY, so a previously chosen higher
                 // priority is not restored.
-                Priority = MobileyePriority.LOW_PRIORITY;
+                Priority = MobileyePriority.Low;
                 OnPropertyChanged("Enable");
             }
             else
             {
-                Priority = MobileyePriority.DISABLED;
+                Priority = MobileyePriority.Disabled;
                 OnPropertyChanged("Disable");
             }
         }
@@ -205,7 +205,7 @@ namespace FM6300Configurator.Configuration.MobileyeUserControls
             get
             {
                 return RowView == null
-                    ? MobileyePriority.LOW_PRIORITY
+                    ? MobileyePriority.Low
                     : (MobileyePriority)Convert.ToByte(RowView["Priority"]);
             }
             set
@@ -283,7 +283,7 @@ namespace FM6300Configurator.Configuration.MobileyeUserControls
             {
                 return RowView != null
                     ? (IoEvent)Convert.ToByte(RowView["GenerateEvent"])
-                    : IoEvent.ALWAYS;
+                    : IoEvent.Monitoring;
             }
             set
             {

@@ -12,7 +12,7 @@ namespace FM6300Configurator.Configuration.MobileyeUserControls
             InitializeComponent();
             // The element controls for the MOBILEYE group are built once here and reused across
             // profile changes.
-            var ioElementControls = MobileyeUserControlFactory.Create(Common.InputOutput.IoGroup.MOBILEYE).ToArray();
+            var ioElementControls = MobileyeUserControlFactory.Create(Common.InputOutput.IoGroup.Mobileye).ToArray();
             _MobileyeUserControl = new MobileyeUserControl(ioElementControls);
 
             mobileyeElementHost.Child = _MobileyeUserControl;

@@ -84,12 +84,12 @@ namespace FM6300Configurator.Configuration.Simple
                 // Only the six APN host, user and secret parameters get a binding source. Any
                 // other GlobalType would have no entry, so the lookups below would fail with
                 // KeyNotFoundException.
-                if (type != (int) GlobalType.GPRS_APN1_HOST
-                    && type != (int) GlobalType.GPRS_APN1_SECRET
-                    && type != (int) GlobalType.GPRS_APN1_USER
-                    && type != (int) GlobalType.GPRS_APN2_HOST
-                    && type != (int) GlobalType.GPRS_APN2_SECRET
-                    && type != (int) GlobalType.GPRS_APN2_USER)
+                if (type != (int) GlobalType.Apn1
+                    && type != (int) GlobalType.ApnPassword1
+                    && type != (int) GlobalType.ApnUser1
+                    && type != (int) GlobalType.Apn2
+                    && type != (int) GlobalType.ApnPassword2
+                    && type != (int) GlobalType.ApnUser2)
                     continue;
                 // Each BindingSource is fixed on the row of one parameter id, and the editor binds
                 // to the Value of that row. If the row is missing, IndexOf returns -1.
@@ -115,18 +115,18 @@ namespace FM6300Configurator.Configuration.Simple
             domainTextBox.DataBindings.Add("Text", _bindingSource, "TargetServerIp");
             domainTextBox.DataBindings[0].DataSourceUpdateMode = DataSourceUpdateMode.OnPropertyChanged;
 
-            sim1ApnTextBox.DataBindings.Add("Text", _paramsBindingSrc[GlobalType.GPRS_APN1_HOST], "Value", false,
+            sim1ApnTextBox.DataBindings.Add("Text", _paramsBindingSrc[GlobalType.Apn1], "Value", false,
                 DataSourceUpdateMode.OnPropertyChanged);
-            sim1UserTextBox.DataBindings.Add("Text", _paramsBindingSrc[GlobalType.GPRS_APN1_USER], "Value", false,
+            sim1UserTextBox.DataBindings.Add("Text", _paramsBindingSrc[GlobalType.ApnUser1], "Value", false,
                 DataSourceUpdateMode.OnPropertyChanged);
-            sim1PassTextBox.DataBindings.Add("Text", _paramsBindingSrc[GlobalType.GPRS_APN1_SECRET], "Value", false,
+            sim1PassTextBox.DataBindings.Add("Text", _paramsBindingSrc[GlobalType.ApnPassword1], "Value", false,
                 DataSourceUpdateMode.OnPropertyChanged);
 
-            sim2ApnTextBox.DataBindings.Add("Text", _paramsBindingSrc[GlobalType.GPRS_APN2_HOST], "Value", false,
+            sim2ApnTextBox.DataBindings.Add("Text", _paramsBindingSrc[GlobalType.Apn2], "Value", false,
                 DataSourceUpdateMode.OnPropertyChanged);
-            sim2UserTextBox.DataBindings.Add("Text", _paramsBindingSrc[GlobalType.GPRS_APN2_USER], "Value", false,
+            sim2UserTextBox.DataBindings.Add("Text", _paramsBindingSrc[GlobalType.ApnUser2], "Value", false,
                 DataSourceUpdateMode.OnPropertyChanged);
-            sim2PassTextBox.DataBindings.Add("Text", _paramsBindingSrc[GlobalType.GPRS_APN2_SECRET], "Value", false,
+            sim2PassTextBox.DataBindings.Add("Text", _paramsBindingSrc[GlobalType.ApnPassword2], "Value", false,
                 DataSourceUpdateMode.OnPropertyChanged);
 
             SetBindingHandlers(serverPortNumericUpDown.DataBindings.Add("Text", _bindingSource, "TargetServerPort", false,

@@ -1,0 +1,31 @@
+using System.Windows.Forms;
+
+namespace FM6300Configurator
+{
+    /// <summary>
+    /// Asks for a new keyword, typed twice.
+    /// </summary>
+    public class AddKeywordForm : Form
+    {
+        private readonly TextBox _keywordTextBox = new TextBox { PasswordChar = '*' };
+        private readonly TextBox _confirmTextBox = new TextBox { PasswordChar = '*' };
+
+        public AddKeywordForm()
+        {
+            var ok = DialogLayout.Build(this, "Add keyword", ("Keyword:", _keywordTextBox), ("Confirm keyword:", _confirmTextBox));
+            ok.Enabled = false;
+            foreach (var textBox in new[] { _keywordTextBox, _confirmTextBox })
+                textBox.TextChanged += (sender, e) => ok.Enabled = Keyword.Length > 0 && Keyword == ConfirmKeyword;
+        }
+
+        public string Keyword
+        {
+            get { return _keywordTextBox.Text; }
+        }
+
+        public string ConfirmKeyword
+        {
+            get { return _confirmTextBox.Text; }
+        }
+    }
+}

@@ -1,0 +1,8 @@
+using System;
+
+namespace FM6300Configurator.Configuration
+{
+    public class ComPortModeChangedEventArgs : EventArgs
+    {
+    }
+}
