@@ -18,7 +18,7 @@ namespace FM6300Configurator.Tests
     public sealed class DeviceStandIn : IDisposable
     {
         public const string Port = "/dev/ttyUSB9";
-        private const string Log = "/tmp/fm6300-device.log";
+        private const string Log = "/tmp/fm6300-ttyUSB9.log";
         private static readonly string Config = Path.Combine(Path.GetTempPath(), "fm6300-test-config.hex");
         private static readonly string Scripts = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/Device/"));
 
@@ -41,7 +41,7 @@ namespace FM6300Configurator.Tests
 
         public void Dispose()
         {
-            Run("stop-device.sh", "");
+            Run("stop-device.sh", Port);
             File.Delete(Config);
         }
 
