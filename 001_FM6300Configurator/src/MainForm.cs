@@ -1111,7 +1111,7 @@ namespace FM6300Configurator
                                                   "Configuration files", Resources.ProfileFile, Resources.BinFile);
                 fileDialog.Title = Resources.LoadProfileFromFileTitle;
                 fileDialog.InitialDirectory = string.IsNullOrEmpty(oldFilePath) || !Directory.Exists(oldDirectoryPath)
-                                        ? Environment.GetFolderPath(Environment.SpecialFolder.Desktop) : oldFilePath;
+                                        ? Environment.GetFolderPath(Environment.SpecialFolder.Desktop) : oldDirectoryPath;
                 if (fileDialog.ShowDialog(Instance) == DialogResult.OK)
                 {
                     if (_log.IsDebugEnabled)
@@ -1192,7 +1192,7 @@ namespace FM6300Configurator
                                                       "Configuration files", Resources.ProfileFile, Resources.BinFile);
                     fileDialog.Title = Resources.SaveProfileToFileTitle;
                     fileDialog.InitialDirectory = string.IsNullOrEmpty(oldFilePath) || !Directory.Exists(oldDirectoryPath)
-                                            ? Environment.GetFolderPath(Environment.SpecialFolder.Desktop) : oldFilePath;
+                                            ? Environment.GetFolderPath(Environment.SpecialFolder.Desktop) : oldDirectoryPath;
                     if (fileDialog.ShowDialog(this) == DialogResult.OK)
                     {
                         if (_log.IsDebugEnabled)
@@ -1877,8 +1877,7 @@ namespace FM6300Configurator
                                                 if (((SuccessEventArgs)e).Success)
                                                 {
                                                     SetStatusStripText(
-                                                        String.Format(Resources.SuccessDetailed_Format, e.RequestAnswer) +
-                                                        e.RequestAnswer, MessageStatus.Ok);
+                                                        String.Format(Resources.SuccessDetailed_Format, e.RequestAnswer), MessageStatus.Ok);
                                                     SetSecurityStatus(SecurityState.On);
                                                 }
                                                 else
@@ -1911,9 +1910,9 @@ namespace FM6300Configurator
                                                     // The number of attempts left comes from the device
                                                     // and is shown so the user knows how many tries
                                                     // remain.
-                                                    SetStatusStripText(string.Format(Resources.LoginFailed_Format, e.AttemptsLeft), MessageStatus.Info);
                                                     EnableConnectButton();
                                                     SetConnectionState(ConnectionState.Closed);
+                                                    SetStatusStripText(string.Format(Resources.LoginFailed_Format, e.AttemptsLeft), MessageStatus.Info);
                                                 }
                                             });
         }

@@ -11,6 +11,8 @@ using Xunit;
 
 namespace FM6300Configurator.Tests
 {
+    using Configuration = Jalterex.Configurator.Mapping.Configuration;
+
     public class MappingTests
     {
         internal static Profile ReadDefaultProfile()
