@@ -192,6 +192,20 @@ namespace FM6300Configurator.Configuration
 
             binding.Parse += (sender, e) =>
                                  {
+                                     // Mono pushes the row change this pull makes straight back
+                                     // into the box being typed in, which reformats it and moves
+                                     // the caret ("5" becomes "5.000000"): the push waits until
+                                     // the keystroke is handled.
+                                     var pulling = (Binding)sender;
+                                     if (pulling.Control.ContainsFocus)
+                                     {
+                                         pulling.ControlUpdateMode = ControlUpdateMode.Never;
+                                         pulling.Control.BeginInvoke((MethodInvoker)(() =>
+                                             {
+                                                 if (pulling.Control.DataBindings[pulling.PropertyName] == pulling)
+                                                     pulling.ControlUpdateMode = ControlUpdateMode.OnPropertyChanged;
+                                             }));
+                                     }
                                      // Looks for a static Parse(string, NumberStyles,
                                      // IFormatProvider) on the target type, so "1.5e2" parses to
                                      // 150 for double.

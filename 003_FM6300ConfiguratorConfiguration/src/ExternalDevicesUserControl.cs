@@ -1087,6 +1087,7 @@ namespace FM6300Configurator.Configuration
             this.label16 = new System.Windows.Forms.Label();
             this.j1708EnableComboBox = new System.Windows.Forms.ComboBox();
             this.groupBox3 = new System.Windows.Forms.GroupBox();
+            this.llsSetupButton = new System.Windows.Forms.Button();
             this.label25 = new System.Windows.Forms.Label();
             this.webDDDDelayNumericUpDown = new System.Windows.Forms.NumericUpDown();
             this.tachoSettingsGroupBox = new System.Windows.Forms.GroupBox();
@@ -2137,12 +2138,23 @@ namespace FM6300Configurator.Configuration
             // groupBox3
             // 
             this.groupBox3.Controls.Add(this.rs485SensorsTableLayoutPanel);
+            this.groupBox3.Controls.Add(this.llsSetupButton);
             this.groupBox3.Location = new System.Drawing.Point(575, 284);
             this.groupBox3.Name = "groupBox3";
-            this.groupBox3.Size = new System.Drawing.Size(219, 153);
+            this.groupBox3.Size = new System.Drawing.Size(219, 183);
             this.groupBox3.TabIndex = 8;
             this.groupBox3.TabStop = false;
             this.groupBox3.Text = "LLS Sensors Settings";
+            // 
+            // llsSetupButton
+            // 
+            this.llsSetupButton.Location = new System.Drawing.Point(9, 150);
+            this.llsSetupButton.Name = "llsSetupButton";
+            this.llsSetupButton.Size = new System.Drawing.Size(120, 23);
+            this.llsSetupButton.TabIndex = 23;
+            this.llsSetupButton.Text = "LLS polynomials";
+            this.llsSetupButton.UseVisualStyleBackColor = true;
+            this.llsSetupButton.Click += new System.EventHandler(this.llsSetupButton_Click);
             // 
             // label25
             // 
@@ -2395,6 +2407,7 @@ namespace FM6300Configurator.Configuration
         private System.Windows.Forms.ComboBox can1PowerComboBox;
         private System.Windows.Forms.ComboBox j1708EnableComboBox;
         private System.Windows.Forms.GroupBox groupBox3;
+        private System.Windows.Forms.Button llsSetupButton;
         private System.Windows.Forms.Label label17;
         private System.Windows.Forms.Label label18;
         private System.Windows.Forms.ComboBox com1TimestampComboBox;

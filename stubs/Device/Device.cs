@@ -39,6 +39,7 @@ namespace FM6300DeviceStandIn
         bool _scanCancelled;
         string _pairAddress, _pairPin;
         readonly Dictionary<string, string> _paired = new Dictionary<string, string>();
+        readonly Dictionary<string, string> _llsPoly = new Dictionary<string, string> { { "1", "0.0,1.0,0.0,0.0,0.0,0.0" }, { "2", "0.0,1.0,0.0,0.0,0.0,0.0" } };
         static readonly string[,] Headsets = { { "A0B1C2D3E401", "Headset One", "2" }, { "A0B1C2D3E402", "Headset Two", "5" } };
 
         public Device(Action<byte[]> write, string imei, string fw, string hw, string configFile, string simPin)
@@ -88,7 +89,9 @@ namespace FM6300DeviceStandIn
             else if (req == ".reset") Reset();
             else if (req.StartsWith(".odo_set:")) long.TryParse(req.Substring(9), out _odometer);
             else if (req.StartsWith("S:GetLLS_Address:")) Send("S:LLSAddr:" + req.Substring(17) + ",0,0,0,0,0");   // no fuel sensor answers on the bus
-            else if (req.StartsWith("S:get_lls_poly")) Send("S:lls_poly" + req.Substring(14) + ":0.0,1.0,0.0,0.0,0.0,0.0");
+            else if (req.StartsWith("S:get_lls_poly")) Send("S:lls_poly" + req.Substring(14) + ":" + _llsPoly[req.Substring(14)]);
+            else if (req.StartsWith("S:set_lls_poly")) { _llsPoly[req.Substring(14, 1)] = req.Substring(16); Send("LLS" + req.Substring(14, 1) + " Polynoms Configured"); }
+            else if (req == "S:write_param:") Send("[GLOBALS]-> Written");
             else if (req == "P:LVCANDATA:") Send("P:LVCANDATA:" + Bus(38));
             else if (req == "P:IBOXDATA:") Send("P:IBOXDATA:" + Bus(32));
             else if (req == "P:FMSDAT:") Send("P:FMSDAT:" + Bus(10) + ",0;0;0," + Bus(16));

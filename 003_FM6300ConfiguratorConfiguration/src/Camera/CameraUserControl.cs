@@ -110,6 +110,7 @@ namespace FM6300Configurator.Configuration.Camera
 
             timeoutNumericUpDown.DataBindings.Add("Text", _bindingSource, "TMO_value");
             timeoutNumericUpDown.DataBindings[0].DataSourceUpdateMode = DataSourceUpdateMode.OnPropertyChanged;
+            SetBindingHandlers(timeoutNumericUpDown.DataBindings[0]);
 
             DIN1checkBox.DataBindings.Add("Checked", _bindingSource, "DIN1_enable");
             DIN1checkBox.DataBindings[0].DataSourceUpdateMode = DataSourceUpdateMode.OnPropertyChanged;

@@ -244,8 +244,9 @@ namespace FM6300Configurator.Configuration.FeaturesControls
         /// </summary>
         private void BindingFormat(object sender, ConvertEventArgs cevent)
         {
-            // Convert.ToDecimal gives 0 for a null value, so an empty field is shown as 0.
-            cevent.Value = Convert.ToDecimal(cevent.Value) / 10;
+            // Convert.ToDecimal gives 0 for a null value, so an empty field is shown as 0. The
+            // result is text: Mono shows the unformatted value when Format gives another type.
+            cevent.Value = (Convert.ToDecimal(cevent.Value) / 10).ToString();
         }
 
         /// <summary>

@@ -107,6 +107,8 @@ namespace FM6300Configurator.Configuration.GSMControls
                 Filter = string.Format("EventId IN ({0})", string.Join(",", shownEventIds.DefaultIfEmpty(-1)))
             };
             eventsListBox.DataSource = _bindingSource;
+            // Setting the DataSource to null in ClearDataBindings also clears the DisplayMember.
+            eventsListBox.DisplayMember = "EventId";
             statusComboBox.DataBindings.Add("SelectedValue", _bindingSource, "Event_ID", false, DataSourceUpdateMode.OnPropertyChanged);
             numberComboBox.DataBindings.Add("SelectedValue", _bindingSource, "NumberIndex", false, DataSourceUpdateMode.OnPropertyChanged);
             smsTextBox.DataBindings.Add("Text", _bindingSource, "Text", false, DataSourceUpdateMode.OnPropertyChanged);
