@@ -12,10 +12,7 @@ namespace FM6300Configurator
 
         public AddKeywordForm()
         {
-            var ok = DialogLayout.Build(this, "Add keyword", ("Keyword:", _keywordTextBox), ("Confirm keyword:", _confirmTextBox));
-            ok.Enabled = false;
-            foreach (var textBox in new[] { _keywordTextBox, _confirmTextBox })
-                textBox.TextChanged += (sender, e) => ok.Enabled = Keyword.Length > 0 && Keyword == ConfirmKeyword;
+            DialogLayout.Build(this, "Add keyword", ("Keyword:", _keywordTextBox), ("Confirm keyword:", _confirmTextBox));
         }
 
         public string Keyword

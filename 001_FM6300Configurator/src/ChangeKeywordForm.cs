@@ -13,12 +13,8 @@ namespace FM6300Configurator
 
         public ChangeKeywordForm()
         {
-            var ok = DialogLayout.Build(this, "Change keyword", ("Current keyword:", _currentTextBox),
-                                        ("New keyword:", _newTextBox), ("Confirm new keyword:", _confirmTextBox));
-            ok.Enabled = false;
-            foreach (var textBox in new[] { _currentTextBox, _newTextBox, _confirmTextBox })
-                textBox.TextChanged += (sender, e) => ok.Enabled = CurrentKeyword.Length > 0 && NewKeyword.Length > 0
-                                                                   && NewKeyword == ConfirmNewKeyword;
+            DialogLayout.Build(this, "Change keyword", ("Current keyword:", _currentTextBox),
+                               ("New keyword:", _newTextBox), ("Confirm new keyword:", _confirmTextBox));
         }
 
         public string CurrentKeyword

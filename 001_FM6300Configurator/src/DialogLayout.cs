@@ -11,7 +11,7 @@ namespace FM6300Configurator
     {
         private const int RowHeight = 30;
 
-        public static Button Build(Form form, string title, params (string Caption, Control Field)[] rows)
+        public static void Build(Form form, string title, params (string Caption, Control Field)[] rows)
         {
             for (int i = 0; i < rows.Length; i++)
             {
@@ -40,7 +40,6 @@ namespace FM6300Configurator
             form.MinimizeBox = false;
             form.ShowInTaskbar = false;
             form.StartPosition = FormStartPosition.CenterParent;
-            return ok;
         }
     }
 }

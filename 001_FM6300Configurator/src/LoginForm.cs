@@ -13,9 +13,7 @@ namespace FM6300Configurator
 
         public LoginForm()
         {
-            var ok = DialogLayout.Build(this, "Login", (null, _attemptsLabel), ("Keyword:", _keywordTextBox));
-            ok.Enabled = false;
-            _keywordTextBox.TextChanged += (sender, e) => ok.Enabled = _keywordTextBox.Text.Length > 0;
+            DialogLayout.Build(this, "Login", (null, _attemptsLabel), ("Keyword:", _keywordTextBox));
         }
 
         public byte LoginAttempsLeft

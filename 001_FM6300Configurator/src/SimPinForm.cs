@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using System.Windows.Forms;
 using FM6300Configurator.Common;
 
@@ -10,14 +9,11 @@ namespace FM6300Configurator
     /// </summary>
     public class SimPinForm : Form
     {
-        private readonly TextBox _pinTextBox = new TextBox { PasswordChar = '*', MaxLength = 8 };
+        private readonly TextBox _pinTextBox = new TextBox { PasswordChar = '*' };
 
         public SimPinForm()
         {
-            var ok = DialogLayout.Build(this, "SIM PIN", ("SIM PIN (4-8 digits):", _pinTextBox));
-            ok.Enabled = false;
-            _pinTextBox.TextChanged += (sender, e) =>
-                ok.Enabled = _pinTextBox.Text.Length >= 4 && _pinTextBox.Text.All(char.IsDigit);
+            DialogLayout.Build(this, "SIM PIN", ("SIM PIN:", _pinTextBox));
         }
 
         /// <summary>

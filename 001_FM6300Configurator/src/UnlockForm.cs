@@ -12,10 +12,8 @@ namespace FM6300Configurator
         public UnlockForm(string code)
         {
             var codeTextBox = new TextBox { Text = code, ReadOnly = true };
-            var ok = DialogLayout.Build(this, "Unlock device", (null, new Label { Text = "The device is locked. Send this code to get an unlock key." }),
-                                        ("Code:", codeTextBox), ("Key:", _keyTextBox));
-            ok.Enabled = false;
-            _keyTextBox.TextChanged += (sender, e) => ok.Enabled = _keyTextBox.Text.Length > 0;
+            DialogLayout.Build(this, "Unlock device", (null, new Label { Text = "The device is locked. Send this code to get an unlock key." }),
+                               ("Code:", codeTextBox), ("Key:", _keyTextBox));
         }
 
         public string Key

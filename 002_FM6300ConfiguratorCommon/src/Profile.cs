@@ -4,7 +4,8 @@ namespace FM6300Configurator.Common
     using System.Collections.Generic;
     using System.Globalization;
     using System.Linq;
-    using System.Text;
+
+    using FM6300Configurator.Common.Extensions;
 
     /// <summary>
     /// Hand-written members of the Profile data set.
@@ -77,13 +78,7 @@ namespace FM6300Configurator.Common
 
             for (int part = 0; part < total; part++)
             {
-                var hex = new StringBuilder();
-                for (int i = part * RequestLineDataLength; i < data.Length && i < (part + 1) * RequestLineDataLength; i++)
-                {
-                    hex.AppendFormat("{0:X2}", data[i]);
-                }
-
-                string text = hex.ToString();
+                string text = data.Skip(part * RequestLineDataLength).Take(RequestLineDataLength).ToString(string.Empty, RequestLineDataLength);
                 yield return string.Format(CultureInfo.InvariantCulture, "{0}F:{1}:{2}:{3}:{4:X4}",
                     prefix, part + 1, total, text, Crc16Program.Crc16.ComputeChecksum(text));
             }

@@ -200,6 +200,9 @@ namespace FM6300Configurator.Configuration
                 if (_globalParametersUserControl == null)
                 {
                     _globalParametersUserControl = new GlobalParametersUserControl();
+                    // The dual SIM choice (profile change on event) sets the operator list's layout.
+                    _globalParametersUserControl.ProfileChangeOnChanged += (sender, e) =>
+                        ConfigControlManager.Instance.GetControl<GSMControls.OperatorListUserControl>().SetTwoSimMode(e.TwoSimMode);
                     BindGlobalParameters();
                 }
                 page = _globalParametersUserControl;

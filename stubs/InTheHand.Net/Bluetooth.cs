@@ -7,31 +7,16 @@ using System.Net.Sockets;
 
 namespace InTheHand.Net
 {
+    // No device is ever found here, so no address is ever made.
     public sealed class BluetoothAddress
     {
-        private readonly long _address;
-
-        public BluetoothAddress(long address)
-        {
-            _address = address;
-        }
-
-        public override string ToString()
-        {
-            return _address.ToString("X12");
-        }
     }
 
     public class BluetoothEndPoint : EndPoint
     {
         public BluetoothEndPoint(BluetoothAddress address, Guid service)
         {
-            Address = address;
-            Service = service;
         }
-
-        public BluetoothAddress Address { get; private set; }
-        public Guid Service { get; private set; }
     }
 }
 

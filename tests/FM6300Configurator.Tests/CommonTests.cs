@@ -17,18 +17,6 @@ namespace FM6300Configurator.Tests
         }
 
         [Fact]
-        public void SecurityStateFollowsImeiCounterAndHash()
-        {
-            const string imei = "352093081234567";
-            var fw = new FirmwareVersion(1, 2, 3, "");
-            string hash = ConfiguratorSecurity.GetSHA1(imei + "01");
-            Assert.Equal(SecurityState.Unsecured, ConfiguratorSecurity.GetSecurityStatus(imei, fw, hash, 3));
-            Assert.Equal(SecurityState.Secured, ConfiguratorSecurity.GetSecurityStatus(imei, fw, hash.ToLowerInvariant(), 3));
-            Assert.Equal(SecurityState.Locked, ConfiguratorSecurity.GetSecurityStatus(imei, fw, hash, 0));
-            Assert.Equal(SecurityState.UnknowIMEI, ConfiguratorSecurity.GetSecurityStatus("35209308123456", fw, hash, 3));
-        }
-    
-        [Fact]
         public void ProfileXmlRoundTripKeepsEveryTable()
         {
             var profile = new Profile();

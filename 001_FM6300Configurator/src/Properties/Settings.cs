@@ -4,8 +4,6 @@ namespace FM6300Configurator
     /// User settings of the main window. Declared in namespace FM6300Configurator (not .Properties) so that
     /// <c>Settings</c> in MainForm binds here before the imported FM6300Configurator.Configuration.Settings.
     /// </summary>
-    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "16.0.0.0")]
     internal sealed partial class Settings : global::System.Configuration.ApplicationSettingsBase
     {
         private static Settings defaultInstance = ((Settings)(global::System.Configuration.ApplicationSettingsBase.Synchronized(new Settings())));

@@ -49,7 +49,7 @@ namespace FM6300Configurator.Configuration.GSMControls
             eventTableLayoutPanel.Controls.Add(statusComboBox, 1, 0);
             eventTableLayoutPanel.Controls.Add(new Label { Text = Resources.SmsNumber + ":", AutoSize = true, Anchor = AnchorStyles.Left }, 0, 1);
             eventTableLayoutPanel.Controls.Add(numberComboBox, 1, 1);
-            eventTableLayoutPanel.Controls.Add(new Label { Text = "SMS text:", AutoSize = true, Anchor = AnchorStyles.Left }, 0, 2);
+            eventTableLayoutPanel.Controls.Add(new Label { Text = Resources.SmsText + ":", AutoSize = true, Anchor = AnchorStyles.Left }, 0, 2);
             eventTableLayoutPanel.Controls.Add(smsTextBox, 1, 2);
             mainGroupBox.Controls.Add(eventTableLayoutPanel);
             mainGroupBox.Controls.Add(eventsListBox);

@@ -30,7 +30,7 @@ namespace FM6300Configurator.Configuration.TowingControls
 
         public TowingUserControl()
         {
-            AddRow("Priority:", priorityComboBox);
+            AddRow(Resources.Priority + ":", priorityComboBox);
             AddRow("Activation timeout:", activateTmoNumericUpDown);
             AddRow("Event timeout:", evtTmoNumericUpDown);
             AddRow("Duration:", durationNumericUpDown);

@@ -87,11 +87,6 @@ namespace Jalterex.Configurator.Mapping
         {
             _dataSetCell.SetValue(dataSet, value);
         }
-
-        public override string ToString()
-        {
-            return String.Format("{0} ({1})", Id, ConfigurationProfile);
-        }
     }
 
     public abstract class ParameterMappingBase
