@@ -6,6 +6,9 @@ using FM6300Configurator.Common;
 using Jalterex.Configurator.Mapping;
 using Xunit;
 
+// Mono 6.8 can crash when several threads load the program's types at once: the tests run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace FM6300Configurator.Tests
 {
     public class CommonTests
