@@ -273,7 +273,7 @@ namespace FM6300Configurator
         private void resetOdemeterButton_Click(object sender, EventArgs e)
         {
             if(!_port.IsBusy)
-                 _port.ContOdometerClear((int)OdometerSetNumericUpDown.Value);
+                 _port.ContOdometerClear((uint)OdometerSetNumericUpDown.Value);
         }
 
         private void testCamButton_Click(object sender, EventArgs e)

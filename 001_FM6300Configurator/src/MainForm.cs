@@ -205,8 +205,8 @@ namespace FM6300Configurator
             _log.Debug("MainForm created.");
             LoadDefaultProfile();
             _log.Debug("Default profile loaded");
-            // The LV-CAN scan button is wired here, so a scan reads data through the port into
-            // that control's profile.
+            // The LV-CAN and iBox scan buttons are wired here, so a scan reads data through the
+            // port into that control's profile.
             ConfigControlManager.Instance.GetControl<LvCanUserControl>().ScanRequested += MainForm_ScanRequested;
             ConfigControlManager.Instance.GetControl<IboxShellUserControl>().ScanRequested += MainForm_ScanRequested_Ibox;
         }

@@ -14,6 +14,14 @@ namespace FM6300Configurator
             log4net.Config.BasicConfigurator.Configure();
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // An exception in a window handler is shown and the window stays, as .NET's exception
+            // dialog does; Mono would end the program.
+            Application.ThreadException += (sender, e) =>
+            {
+                using (var dialog = new ThreadExceptionDialog(e.Exception))
+                    if (dialog.ShowDialog() == DialogResult.Abort)
+                        Application.Exit();
+            };
             Application.Run(new MainForm());
         }
     }

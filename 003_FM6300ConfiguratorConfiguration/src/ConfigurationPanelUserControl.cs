@@ -128,7 +128,7 @@ namespace FM6300Configurator.Configuration
             }
         }
 
-        private static void CollectDataBindings(Control control, List<Binding> bindings)
+        internal static void CollectDataBindings(Control control, List<Binding> bindings)
         {
             foreach (Binding binding in control.DataBindings)
             {
@@ -331,6 +331,8 @@ namespace FM6300Configurator.Configuration
             if (control1 is NumericUpDown)
             {
                 SetBindingHandlers(binding);
+                // The page hears of each parsed number (the geofence map redraws on it).
+                binding.Parse += (sender, e) => OnParseEnded();
             }
             control1.DataBindings.Add(binding);
         }

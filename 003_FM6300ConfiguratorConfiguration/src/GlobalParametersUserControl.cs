@@ -704,7 +704,7 @@ namespace FM6300Configurator.Configuration
         {
             if (!com_port.IsBusy)
             {
-                com_port.ContOdometerClear((int)OdomSetNumericUpDown.Value);
+                com_port.ContOdometerClear((uint)OdomSetNumericUpDown.Value);
             }
         }
 

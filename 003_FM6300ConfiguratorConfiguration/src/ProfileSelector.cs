@@ -238,6 +238,11 @@ namespace FM6300Configurator.Configuration
             {
                 control.Visible = control == page;
             }
+            // Under Mono a row changed through another page's binding is not pushed into this page's
+            // controls: the page reads its values anew each time it is shown.
+            var bindings = new List<Binding>();
+            ConfigurationPanelUserControl.CollectDataBindings(page, bindings);
+            bindings.ForEach(x => x.ReadValue());
         }
 
         /// <summary>

@@ -497,7 +497,7 @@ namespace FM6300Configurator.Protocol
         /// Sends one odometer reset with the value new_val and does not wait for a reply. The loop
         /// body ends with break, so the request goes out only once, whatever ConnectionAttempts is.
         /// </summary>
-        public void ContOdometerClear(int new_val)
+        public void ContOdometerClear(uint new_val)
         {
             WaitCallback cb = delegate(object state)
             {

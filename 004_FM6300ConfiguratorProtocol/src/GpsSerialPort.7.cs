@@ -190,8 +190,8 @@ namespace FM6300Configurator.Protocol
                         OnProfileForVerificationReceived(args);
                     else
                     {
-                        // A normal read raises both ProfileReceived and BtProfileReceived, so a
-                        // subscriber to both events sees the same arguments twice.
+                        // A normal read raises ProfileReceived (BTProfileReceived adds its
+                        // handlers to the same delegate), then the Bluetooth read's own event.
                         OnProfileReceived(args);
                         OnBtProfileReceived(args);
                     }

@@ -169,11 +169,11 @@ namespace FM6300DeviceStandIn
 
         string IoInfo()
         {
-            // din1-4, do1-4, ain1-3 (mV), external voltage (mV), PCB temperature, GPS fix, fix time,
+            // din1-4, do1-4, ain1-3 (mV), external voltage (mV), PCB temperature (0.1 C), GPS fix, fix time,
             // SD card, profile, modem state, operator, 3G, odometer.
             int t = (int)Uptime;
             return string.Format("tst:fm_io_all:{0},0,0,0,0,0,0,0,{1},{2},0,{3},{4},1,{5},1,{6},{7},00101,1,{8}",
-                                 t / 30 % 2, 1000 + t % 500, 2000 + t % 300, 12400 + t % 200, 30 + t / 60 % 5, Math.Min(t, 45),
+                                 t / 30 % 2, 1000 + t % 500, 2000 + t % 300, 12400 + t % 200, 300 + t / 60 % 5 * 10, Math.Min(t, 45),
                                  _actualProfile, _simState.StartsWith("WORKING") ? 3 : 0, _odometer);
         }
 

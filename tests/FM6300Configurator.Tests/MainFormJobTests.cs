@@ -8,6 +8,7 @@ using FM6300Configurator.Common;
 using FM6300Configurator.Common.ParameterMapping;
 using FM6300Configurator.Configuration;
 using FM6300Configurator.Configuration.FeaturesControls;
+using FM6300Configurator.Configuration.GSMControls;
 using FM6300Configurator.Protocol;
 using FM6300Configurator.Protocol.FMEventArgs;
 using Jalterex.Configurator.Mapping;
@@ -56,6 +57,35 @@ namespace FM6300Configurator.Tests
                                      loaded.Tables[table.TableName].Rows.Cast<DataRow>().Select(x => string.Join("|", x.ItemArray)));
                 });
                 Assert.Empty(Ui.Dialogs);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        /// <summary>An invalid operator code typed in profile 3's list is reset when the window commits and saves the file.</summary>
+        [Fact]
+        public void InvalidOperatorCodeIsResetInTheSavedFile()
+        {
+            string file = Path.GetTempFileName() + ".xml";
+            try
+            {
+                Ui.Run(() =>
+                {
+                    PageTests.Choose(_selector, 3);
+                    _selector.Call("SelectNode", typeof(OperatorListUserControl));
+                    var grid = ConfigControlManager.Instance.GetControl<OperatorListUserControl>().Get<DataGridView>("operatorsNumberedDataGridView");
+                    grid.CurrentCell = grid.Rows[4].Cells.Cast<DataGridViewCell>().Single(x => x.OwningColumn.DataPropertyName == "Code");
+                    grid.BeginEdit(true);
+                    grid.EditingControl.Text = "12a";
+                    grid.EndEdit();
+                    ConfigControlManager.Instance.CommitData();
+                    _form.Call("SaveProfileToXml", file);
+                });
+                var saved = new Profile();
+                saved.ReadXml(file);
+                Assert.Equal("0", Convert.ToString(saved.OperatorsList.FindByOperatorIdProfileNumber(4, 3).Code));
             }
             finally
             {
@@ -162,6 +192,38 @@ namespace FM6300Configurator.Tests
                 return new[] { 1, 2, 3, 4 }.Select(number => { PageTests.Choose(_selector, number); return decimal.Parse(timeout.Text); }).ToArray();
             });
             Assert.Equal(new decimal[] { 101, 102, 103, 104 }, seen);
+        }
+
+        /// <summary>
+        /// The System page's Low and High voltage show the values of a profile the window received, on
+        /// its profile and after a switch, and a Low typed there is kept.
+        /// </summary>
+        [Fact]
+        public void SystemVoltageLevelsKeepTheLoadedProfilesValues()
+        {
+            object[] seen = Ui.Run(() =>
+            {
+                PageTests.Choose(_selector, 2);
+                _selector.Call("SelectNode", typeof(SystemUserControl));
+                var loaded = (Profile)Profile.Copy();
+                for (int number = 1; number <= 4; number++)
+                {
+                    loaded.System.FindByProfileNumber(number).HighVoltageLevel = (ushort)(13000 + number);
+                    loaded.System.FindByProfileNumber(number).LowVoltageLevel = (ushort)(1200 + number);
+                }
+                _form.Call("_port_ProfileReceived", GpsSerialPort.Instance, new ProfileReceivedEventArgs(ProfileReceivedResult.Success, loaded));
+                Ui.Until(() => Profile == loaded);
+                var page = ConfigControlManager.Instance.GetControl<SystemUserControl>();
+                var low = page.Get<NumericUpDown>("lowVoltageLevelNumericUpDown");
+                var high = page.Get<NumericUpDown>("highVoltageLevelNumericUpDown");
+                string[] shown = { low.Text, high.Text };
+                PageTests.Choose(_selector, 3);
+                string switched = low.Text;
+                low.Text = "500";
+                ConfigControlManager.Instance.CommitData();
+                return new object[] { shown[0], shown[1], switched, loaded.System.FindByProfileNumber(2).LowVoltageLevel, loaded.System.FindByProfileNumber(3).LowVoltageLevel };
+            });
+            Assert.Equal(new object[] { "1202", "13002", "1203", (ushort)1202, (ushort)500 }, seen);
         }
 
         /// <summary>

@@ -102,7 +102,8 @@ namespace FM6300Configurator.Configuration.GSMControls
             {
                 // Rows left invalid by a rejected edit are reset to the default code and their
                 // errors cleared, so committing the binding source never carries text that failed
-                // validation.
+                // validation. The grid shows one profile's rows in id order: a row's id is its
+                // index there.
                 for (int i = 0, n = _profile.OperatorsList.Count; i < n; i++)
                 {
                     if (_profile.OperatorsList[i].HasErrors)
@@ -110,7 +111,7 @@ namespace FM6300Configurator.Configuration.GSMControls
 
                         _profile.OperatorsList[i]["Code"] = DEFAULT_OPERATOR_CODE;
                         _profile.OperatorsList[i].ClearErrors();
-                        operatorsNumberedDataGridView.UpdateRowErrorText(i);
+                        operatorsNumberedDataGridView.UpdateRowErrorText(_profile.OperatorsList[i].OperatorId);
                     }
                 }
 
@@ -128,7 +129,7 @@ namespace FM6300Configurator.Configuration.GSMControls
 
                         _profile.OperatorsBlackList[i]["Code"] = DEFAULT_OPERATOR_CODE;
                         _profile.OperatorsBlackList[i].ClearErrors();
-                        OperatorBlackListDataGridView.UpdateRowErrorText(i);
+                        OperatorBlackListDataGridView.UpdateRowErrorText(_profile.OperatorsBlackList[i].OperatorId);
                     }
                 }
 

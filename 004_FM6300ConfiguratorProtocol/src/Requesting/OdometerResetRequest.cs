@@ -8,10 +8,9 @@ namespace FM6300Configurator.Protocol.Requesting
         private StringBuilder _req;
 
         /// <summary>
-        /// Produces ".odo_set:" followed by the value, for example 1500 gives ".odo_set:1500";
-        /// negative values are passed through unchanged.
+        /// Produces ".odo_set:" followed by the value, for example 1500 gives ".odo_set:1500".
         /// </summary>
-        public OdometerResetRequest(int new_val)
+        public OdometerResetRequest(uint new_val)
         {
             _req = new StringBuilder(".odo_set:").Append( new_val );
         }
