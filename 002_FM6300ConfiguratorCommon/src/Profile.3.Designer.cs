@@ -1520,8 +1520,6 @@ namespace FM6300Configurator.Common {
             private DataColumn columnID_type;
             private DataColumn columnOutput_Data_Mask;
             private DataColumn columnCAN_ID;
-            private DataColumn columnCAN_Type_ID;
-            private DataColumn columnCAN_ID_I;
 
             internal CANConfigDataTable() {
                 this.TableName = "CANConfig";
@@ -1549,8 +1547,6 @@ namespace FM6300Configurator.Common {
             public DataColumn ID_typeColumn { get { return this.columnID_type; } }
             public DataColumn Output_Data_MaskColumn { get { return this.columnOutput_Data_Mask; } }
             public DataColumn CAN_IDColumn { get { return this.columnCAN_ID; } }
-            public DataColumn CAN_Type_IDColumn { get { return this.columnCAN_Type_ID; } }
-            public DataColumn CAN_ID_IColumn { get { return this.columnCAN_ID_I; } }
 
             [Browsable(false)]
             public int Count { get { return this.Rows.Count; } }
@@ -1582,8 +1578,6 @@ namespace FM6300Configurator.Common {
                 this.columnID_type = base.Columns["ID_type"];
                 this.columnOutput_Data_Mask = base.Columns["Output_Data_Mask"];
                 this.columnCAN_ID = base.Columns["CAN_ID"];
-                this.columnCAN_Type_ID = base.Columns["CAN_Type_ID"];
-                this.columnCAN_ID_I = base.Columns["CAN_ID_I"];
             }
 
             private void InitClass() {
@@ -1597,8 +1591,6 @@ namespace FM6300Configurator.Common {
                 base.Columns.Add(this.columnID_type = new DataColumn("ID_type", typeof(byte)));
                 base.Columns.Add(this.columnOutput_Data_Mask = new DataColumn("Output_Data_Mask", typeof(byte)));
                 base.Columns.Add(this.columnCAN_ID = new DataColumn("CAN_ID", typeof(string)));
-                base.Columns.Add(this.columnCAN_Type_ID = new DataColumn("CAN_Type_ID", typeof(byte)));
-                base.Columns.Add(this.columnCAN_ID_I = new DataColumn("CAN_ID_I", typeof(string)));
                 this.Constraints.Add(new UniqueConstraint("Constraint1", new DataColumn[] { this.columnCANConfigId, this.columnProfileNumber }, true));
                 this.columnCANConfigId.AllowDBNull = false;
                 this.columnProfileNumber.AllowDBNull = false;
@@ -1703,7 +1695,6 @@ namespace FM6300Configurator.Common {
             private DataColumn columnLowLevel;
             private DataColumn columnGenerateEvent;
             private DataColumn columnAvgCounter;
-            private DataColumn columnAveragingConstant;
 
             internal IODataTable() {
                 this.TableName = "IO";
@@ -1728,7 +1719,6 @@ namespace FM6300Configurator.Common {
             public DataColumn LowLevelColumn { get { return this.columnLowLevel; } }
             public DataColumn GenerateEventColumn { get { return this.columnGenerateEvent; } }
             public DataColumn AvgCounterColumn { get { return this.columnAvgCounter; } }
-            public DataColumn AveragingConstantColumn { get { return this.columnAveragingConstant; } }
 
             [Browsable(false)]
             public int Count { get { return this.Rows.Count; } }
@@ -1757,7 +1747,6 @@ namespace FM6300Configurator.Common {
                 this.columnLowLevel = base.Columns["LowLevel"];
                 this.columnGenerateEvent = base.Columns["GenerateEvent"];
                 this.columnAvgCounter = base.Columns["AvgCounter"];
-                this.columnAveragingConstant = base.Columns["AveragingConstant"];
             }
 
             private void InitClass() {
@@ -1768,7 +1757,6 @@ namespace FM6300Configurator.Common {
                 base.Columns.Add(this.columnLowLevel = new DataColumn("LowLevel", typeof(int)));
                 base.Columns.Add(this.columnGenerateEvent = new DataColumn("GenerateEvent", typeof(byte)));
                 base.Columns.Add(this.columnAvgCounter = new DataColumn("AvgCounter", typeof(ushort)));
-                base.Columns.Add(this.columnAveragingConstant = new DataColumn("AveragingConstant", typeof(ushort)));
                 this.Constraints.Add(new UniqueConstraint("Constraint1", new DataColumn[] { this.columnIOId, this.columnProfileNumber }, true));
                 this.columnIOId.AllowDBNull = false;
                 this.columnProfileNumber.AllowDBNull = false;
@@ -3298,8 +3286,6 @@ namespace FM6300Configurator.Common {
             public byte ID_type { get { return ((byte)(this[this.tableCANConfig.ID_typeColumn])); } set { this[this.tableCANConfig.ID_typeColumn] = value; } }
             public byte Output_Data_Mask { get { return ((byte)(this[this.tableCANConfig.Output_Data_MaskColumn])); } set { this[this.tableCANConfig.Output_Data_MaskColumn] = value; } }
             public string CAN_ID { get { return ((string)(this[this.tableCANConfig.CAN_IDColumn])); } set { this[this.tableCANConfig.CAN_IDColumn] = value; } }
-            public byte CAN_Type_ID { get { return ((byte)(this[this.tableCANConfig.CAN_Type_IDColumn])); } set { this[this.tableCANConfig.CAN_Type_IDColumn] = value; } }
-            public string CAN_ID_I { get { return ((string)(this[this.tableCANConfig.CAN_ID_IColumn])); } set { this[this.tableCANConfig.CAN_ID_IColumn] = value; } }
         }
 
         public partial class FMSRow : DataRow {
@@ -3330,7 +3316,6 @@ namespace FM6300Configurator.Common {
             public int LowLevel { get { return ((int)(this[this.tableIO.LowLevelColumn])); } set { this[this.tableIO.LowLevelColumn] = value; } }
             public byte GenerateEvent { get { return ((byte)(this[this.tableIO.GenerateEventColumn])); } set { this[this.tableIO.GenerateEventColumn] = value; } }
             public ushort AvgCounter { get { return ((ushort)(this[this.tableIO.AvgCounterColumn])); } set { this[this.tableIO.AvgCounterColumn] = value; } }
-            public ushort AveragingConstant { get { return ((ushort)(this[this.tableIO.AveragingConstantColumn])); } set { this[this.tableIO.AveragingConstantColumn] = value; } }
         }
 
         public partial class GPRSRow : DataRow {

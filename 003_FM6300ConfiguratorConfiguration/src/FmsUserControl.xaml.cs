@@ -3,21 +3,26 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Data;
 using FM6300Configurator.Common;
 using FM6300Configurator.Common.InputOutput;
 using FM6300Configurator.Configuration.ControlsEx;
 using FM6300Configurator.Configuration.Fms.Data;
+using FM6300Configurator.Protocol;
+using FM6300Configurator.Protocol.FMEventArgs;
 
 namespace FM6300Configurator.Configuration
 {
     /// <summary>
     /// The CAN page: one row per FMS parameter (FMS table) and one per manual CAN parameter
-    /// (CANConfig table), each bound to the current profile's row with the same id.
+    /// (CANConfig table), each bound to the current profile's row with the same id. An FMS row is
+    /// shown once the device has sent its value.
     /// </summary>
     public partial class FmsUserControl : UserControl
     {
         private readonly Dictionary<int, FmsParameterUserControl> _fmsRows = new Dictionary<int, FmsParameterUserControl>();
         private readonly Dictionary<int, Tuple<FmsParameterUserControl, ManualCanUserControl>> _manualCanRows = new Dictionary<int, Tuple<FmsParameterUserControl, ManualCanUserControl>>();
+        private readonly GpsSerialPort _port = GpsSerialPort.Instance;
 
         public FmsUserControl()
         {
@@ -27,7 +32,9 @@ namespace FM6300Configurator.Configuration
             {
                 var parameterControl = new FmsParameterUserControl(new FmsParameter(ioElement.Name, ioElement.Size, ioElement.Units));
                 _fmsRows.Add(ioElement.Id, parameterControl);
-                FmsPanel.Children.Add(CreateRow(ioElement.Name, parameterControl));
+                var row = CreateRow(ioElement.Name, parameterControl);
+                BindingOperations.SetBinding(row, VisibilityProperty, new Binding("Visible") { Source = parameterControl, Converter = new BooleanToVisibilityConverter() });
+                FmsPanel.Children.Add(row);
             }
 
             foreach (var ioElement in IoElementFactory.GetIoElements(IoGroup.ManualCan))
@@ -37,6 +44,29 @@ namespace FM6300Configurator.Configuration
                 _manualCanRows.Add(ioElement.Id, Tuple.Create(parameterControl, manualCanControl));
                 ManualCanPanel.Children.Add(CreateRow(ioElement.Name, parameterControl, manualCanControl));
             }
+
+            // The values are read once now and then by the main window's periodic ping, which asks
+            // for FMS data only while NeedPingFms is set.
+            _port.FMSDataReceived += _port_FMSDataReceived;
+            _port.NeedPingFms = true;
+            _port.ReadFmsData();
+        }
+
+        private void _port_FMSDataReceived(object sender, CanDataReceivedEventArgs e)
+        {
+            if (!e.Success)
+                return;
+
+            // Raised on the port's thread; the rows belong to this control's thread.
+            Dispatcher.BeginInvoke((Action)(() =>
+            {
+                foreach (var fmsRow in _fmsRows)
+                {
+                    // FmsDataResponse spreads field 10, the 15 axle weights (rows 10 to 24), over
+                    // 45 entries, so the rows after them sit 30 entries further on.
+                    fmsRow.Value.DataValue = e.CanData[fmsRow.Key < 25 ? fmsRow.Key : fmsRow.Key + 30];
+                }
+            }));
         }
 
         private static UIElement CreateRow(string name, params UIElement[] controls)

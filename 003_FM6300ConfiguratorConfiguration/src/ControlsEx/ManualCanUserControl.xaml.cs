@@ -19,7 +19,7 @@ namespace FM6300Configurator.Configuration.ControlsEx
     {
         /// <summary>
         /// Index 0 is the standard identifier and 1 the extended one; the combo box writes this key
-        /// into the CAN_Type_ID column through SelectedValuePath="Key".
+        /// into the ID_type column through SelectedValuePath="Key".
         /// </summary>
         private readonly KeyValuePair<byte, string>[] _canTypeIdOptions =
         {

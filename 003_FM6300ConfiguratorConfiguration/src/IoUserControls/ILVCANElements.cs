@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Data;
 using FM6300Configurator.Common;
 
@@ -7,7 +8,7 @@ namespace FM6300Configurator.Configuration.IoUserControls
     /// <summary>
     /// One row of the LV-CAN list: the list binds it to its profile row by Index.
     /// </summary>
-    public interface ILVCANElements
+    public interface ILVCANElements : INotifyPropertyChanged
     {
         int Index { get; }
         bool Visible { get; set; }
