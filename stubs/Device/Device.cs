@@ -42,7 +42,7 @@ namespace FM6300DeviceStandIn
         readonly Dictionary<string, string> _llsPoly = new Dictionary<string, string> { { "1", "0.0,1.0,0.0,0.0,0.0,0.0" }, { "2", "0.0,1.0,0.0,0.0,0.0,0.0" } };
         static readonly string[,] Headsets = { { "A0B1C2D3E401", "Headset One", "2" }, { "A0B1C2D3E402", "Headset Two", "5" } };
 
-        public Device(Action<byte[]> write, string imei, string fw, string hw, string configFile, string simPin)
+        public Device(Action<byte[]> write, string imei, string fw, string hw, string configFile, string simPin, string recordsFile)
         {
             _write = write;
             _imei = imei;
@@ -53,7 +53,7 @@ namespace FM6300DeviceStandIn
             _simState = simPin == null ? "WORKING,00101" : "NEED PIN";
             if (configFile != null && File.Exists(configFile))
                 _config = FromHex(File.ReadAllText(configFile).Trim());
-            _records = BuildRecords(150);
+            _records = recordsFile != null ? File.ReadAllBytes(recordsFile) : BuildRecords(150);
         }
 
         double Uptime { get { return (DateTime.UtcNow - _boot).TotalSeconds; } }

@@ -12,7 +12,7 @@ namespace FM6300DeviceStandIn
         {
             if (args.Length == 0 || args.Length % 2 == 0)
             {
-                Console.Error.WriteLine("usage: FM6300DeviceStandIn.exe <pty> [--fw 01.02.03] [--imei 001010630000014] [--hw name] [--config file] [--sim-pin pin]");
+                Console.Error.WriteLine("usage: FM6300DeviceStandIn.exe <pty> [--fw 01.02.03] [--imei 001010630000014] [--hw name] [--config file] [--sim-pin pin] [--records file]");
                 return 2;
             }
             string Option(string name, string value)
@@ -31,7 +31,8 @@ namespace FM6300DeviceStandIn
                     Console.WriteLine("<- " + Encoding.ASCII.GetString(bytes, 0, Math.Min(bytes.Length, 200)).Replace("\r", "\\r").Replace("\n", "\\n"));
                 };
                 var device = new Device(write, Option("--imei", "001010630000014"), Option("--fw", "01.02.03"),
-                                        Option("--hw", "FM6300 K-Line TM25Q HW.1"), Option("--config", null), Option("--sim-pin", null));
+                                        Option("--hw", "FM6300 K-Line TM25Q HW.1"), Option("--config", null), Option("--sim-pin", null),
+                                        Option("--records", null));
                 Console.WriteLine("FM6300 device stand-in on {0}", args[0]);
                 var line = new StringBuilder();
                 var buffer = new byte[4096];

@@ -1,8 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using FM6300Configurator.Common;
 using FM6300Configurator.Protocol;
@@ -18,7 +20,7 @@ namespace FM6300Configurator.Tests
     public sealed class DeviceStandIn : IDisposable
     {
         public const string Port = "/dev/ttyUSB9";
-        private const string Log = "/tmp/fm6300-ttyUSB9.log";
+        public const string Log = "/tmp/fm6300-ttyUSB9.log";
         private static readonly string Config = Path.Combine(Path.GetTempPath(), "fm6300-test-config.hex");
         private static readonly string Scripts = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/Device/"));
 
@@ -29,11 +31,12 @@ namespace FM6300Configurator.Tests
             Start();
         }
 
-        public void Start()
+        /// <summary>(Re)starts the stand-in with a fresh state, with the given stand-in options.</summary>
+        public void Start(string options = "")
         {
             File.Delete(Log);
             File.Delete(Config);
-            Run("start-device.sh", Port + " --config " + Config);
+            Run("start-device.sh", Port + " --config " + Config + " " + options);
             for (int i = 0; i < 100 && !(File.Exists(Log) && File.ReadAllText(Log).Contains("stand-in on")); i++)
                 Thread.Sleep(100);
             Assert.True(File.Exists(Log) && File.ReadAllText(Log).Contains("stand-in on"), "The device stand-in did not start.");
@@ -133,6 +136,108 @@ namespace FM6300Configurator.Tests
                 Disconnect();
                 _device.Start();
             }
+        }
+
+        [Fact]
+        public void ActualProfileReachesTheProgram()
+        {
+            Connect();
+
+            ActualProfileReceivedEventArgs actual = Await<ActualProfileReceivedEventArgs>(h => _port.ActualProfileReceived += h, h => _port.ActualProfileReceived -= h,
+                () => _port.GetActualProfile(PeriodicInfoData.Profile), 15);
+
+            Assert.Equal(1, actual.ProfileNr);
+        }
+
+        [Fact]
+        public void SimPinRegistrationGivesTheDevicesAnswers()
+        {
+            try
+            {
+                _device.Start("--sim-pin 1234");
+                Connect();
+
+                Assert.Equal(new[] { "WRONG PIN", "OK" }, new[] { "0000", "1234" }.Select(pin =>
+                    Await<SimPinStateEventArgs>(h => _port.AfterRegisterSimPin += h, h => _port.AfterRegisterSimPin -= h, () => _port.RegisterSimPin(pin), 15).SimPinState));
+            }
+            finally
+            {
+                Disconnect();
+                _device.Start();
+            }
+        }
+
+        [Fact]
+        public void ChangedKeywordLogsInAndSecurityOffAsksForNone()
+        {
+            try
+            {
+                Connect();
+                Await<ConfSecurityEventArgs>(h => _port.KeywordAdded += h, h => _port.KeywordAdded -= h, () => _port.AddKeyword("old", "old"), 15);
+                Assert.True(Await<ConfSecurityEventArgs>(h => _port.KeywordChanged += h, h => _port.KeywordChanged -= h, () => _port.ChangeKeyword("old", "new", "new"), 15).Success);
+                Disconnect();
+
+                OnlyDeviceFoundEventArgs found = Connect();
+                Assert.Equal(new[] { false, true }, new[] { "old", "new" }.Select(keyword =>
+                    Await<LoginEventArgs>(h => _port.AfterLogin += h, h => _port.AfterLogin -= h, () => _port.Login(keyword, found.LoginCount), 15).Success));
+                Assert.True(Await<ConfSecurityEventArgs>(h => _port.SecurityOff += h, h => _port.SecurityOff -= h, _port.SwitchSecurityOff, 15).Success);
+                Disconnect();
+
+                Assert.False(Connect().LoginRequired);
+            }
+            finally
+            {
+                Disconnect();
+                _device.Start();
+            }
+        }
+
+        [Fact]
+        public void RecordsReadEqualTheDevicesRecords()
+        {
+            string file = Path.GetTempFileName();
+            byte[] held = Enumerable.Range(0, 2500).Select(i => (byte)(i * 7)).ToArray();
+            try
+            {
+                File.WriteAllBytes(file, held);
+                _device.Start("--records " + file);
+                Connect();
+                var read = new List<byte>();
+                EventHandler<RecordsDataReceivedEventArgs> collect = (sender, e) => read.AddRange(e.Data);
+                _port.RecordsDataReceived += collect;
+                try
+                {
+                    RecordsInfoEventArgs info = Await<RecordsInfoEventArgs>(h => _port.RecordsInfoReceived += h, h => _port.RecordsInfoReceived -= h, _port.ReadRecords, 15);
+                    Assert.Equal(3, info.DataBlocks);
+                }
+                finally
+                {
+                    _port.RecordsDataReceived -= collect;
+                }
+
+                Assert.Equal(held, read.ToArray());
+            }
+            finally
+            {
+                Disconnect();
+                _device.Start();
+                File.Delete(file);
+            }
+        }
+
+        /// <summary>Device info: the odometer set (above the int range) is read back in the I/O values; an LLS address reply reaches its event.</summary>
+        [Fact]
+        public void OdometerIsSetAndLlsAddressIsRead()
+        {
+            Connect();
+
+            _port.ContOdometerClear(3000000000);
+            for (int i = 0; i < 100 && (!File.ReadAllText(DeviceStandIn.Log).Contains(".odo_set:") || _port.IsBusy); i++)
+                Thread.Sleep(50);
+            DeviceIOInfoEventArgs io = Await<DeviceIOInfoEventArgs>(h => _port.DeveiceIOInfoReceived += h, h => _port.DeveiceIOInfoReceived -= h, _port.GetIODeviceInfo, 15);
+            LLSActiveAddressEventArgs lls = Await<LLSActiveAddressEventArgs>(h => _port.LLActiveAdressReceived += h, h => _port.LLActiveAdressReceived -= h, () => _port.GetLLSActualAddress(3), 15);
+
+            Assert.Equal(new object[] { 3000000000u, "3" }, new object[] { io.info.GetOdo, lls.info.Response });
         }
 
         private OnlyDeviceFoundEventArgs Connect()

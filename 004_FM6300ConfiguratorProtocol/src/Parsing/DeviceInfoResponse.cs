@@ -42,7 +42,7 @@ namespace FM6300Configurator.Protocol.Parsing
 
         private byte _gms_3g = 0;
 
-        private int _odometer = 0;
+        private uint _odometer = 0;
 
         public DeviceInfoResponse(string input)
         {
@@ -80,7 +80,7 @@ namespace FM6300Configurator.Protocol.Parsing
                 // This field allows several digits but is stored as a byte, so any value above 255
                 // makes the constructor throw.
                 _gms_3g = byte.Parse(_match.Groups["gsm_3g"].Value);
-                _odometer = int.Parse(_match.Groups["odoM"].Value);
+                _odometer = uint.Parse(_match.Groups["odoM"].Value);
             }
         }
 
@@ -203,7 +203,7 @@ namespace FM6300Configurator.Protocol.Parsing
             }
         }
 
-        public int GetOdo
+        public uint GetOdo
         {
             get
             {
