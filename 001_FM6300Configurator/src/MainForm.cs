@@ -1218,6 +1218,7 @@ namespace FM6300Configurator
                                     break;
                             }
                             SetStatusStripText(Resources.ProfileSaved, MessageStatus.Ok);
+                            Settings.Default.SaveFilePath = Path.GetFullPath(fileDialog.FileName);
                         }
                         catch (Exception ex)
                         {

@@ -23,6 +23,8 @@ namespace FM6300Configurator.Configuration
         private readonly Dictionary<int, FmsParameterUserControl> _fmsRows = new Dictionary<int, FmsParameterUserControl>();
         private readonly Dictionary<int, Tuple<FmsParameterUserControl, ManualCanUserControl>> _manualCanRows = new Dictionary<int, Tuple<FmsParameterUserControl, ManualCanUserControl>>();
         private readonly GpsSerialPort _port = GpsSerialPort.Instance;
+        private Profile _profile;
+        private int _currentProfileNumber;
 
         public FmsUserControl()
         {
@@ -31,6 +33,7 @@ namespace FM6300Configurator.Configuration
             foreach (var ioElement in IoElementFactory.GetIoElements(IoGroup.FmsCan))
             {
                 var parameterControl = new FmsParameterUserControl(new FmsParameter(ioElement.Name, ioElement.Size, ioElement.Units));
+                parameterControl.SendDataChanged += ParameterControl_SendDataChanged;
                 _fmsRows.Add(ioElement.Id, parameterControl);
                 var row = CreateRow(ioElement.Name, parameterControl);
                 BindingOperations.SetBinding(row, VisibilityProperty, new Binding("Visible") { Source = parameterControl, Converter = new BooleanToVisibilityConverter() });
@@ -40,6 +43,7 @@ namespace FM6300Configurator.Configuration
             foreach (var ioElement in IoElementFactory.GetIoElements(IoGroup.ManualCan))
             {
                 var parameterControl = new FmsParameterUserControl(new FmsParameter(ioElement.Name, ioElement.Size, ioElement.Units));
+                parameterControl.SendDataChanged += ParameterControl_SendDataChanged;
                 var manualCanControl = new ManualCanUserControl(ioElement.Name);
                 _manualCanRows.Add(ioElement.Id, Tuple.Create(parameterControl, manualCanControl));
                 ManualCanPanel.Children.Add(CreateRow(ioElement.Name, parameterControl, manualCanControl));
@@ -54,7 +58,7 @@ namespace FM6300Configurator.Configuration
 
         private void _port_FMSDataReceived(object sender, CanDataReceivedEventArgs e)
         {
-            if (!e.Success)
+            if (!e.Success || e.CanData == null)
                 return;
 
             // Raised on the port's thread; the rows belong to this control's thread.
@@ -67,6 +71,12 @@ namespace FM6300Configurator.Configuration
                     fmsRow.Value.DataValue = e.CanData[fmsRow.Key < 25 ? fmsRow.Key : fmsRow.Key + 30];
                 }
             }));
+        }
+
+        private void ParameterControl_SendDataChanged(object sender, EventArgs e)
+        {
+            // The byte budget counts the FMS and manual CAN rows by their priority.
+            IoCalculator.Instance.Update(_profile, _currentProfileNumber);
         }
 
         private static UIElement CreateRow(string name, params UIElement[] controls)
@@ -82,6 +92,8 @@ namespace FM6300Configurator.Configuration
 
         public void SetDataBindings(Profile profile, int currentProfileNumber)
         {
+            _profile = profile;
+            _currentProfileNumber = currentProfileNumber;
             var fmsView = GetProfileView(profile.FMS, "FMSId", currentProfileNumber);
             foreach (var fmsRow in _fmsRows)
             {

@@ -232,6 +232,8 @@ namespace FM6300Configurator.Configuration
             if (page.Parent != _pagePanel)
             {
                 page.Dock = DockStyle.Fill;
+                // Added hidden, so that showing it below raises the page's VisibleChanged.
+                page.Visible = false;
                 _pagePanel.Controls.Add(page);
             }
             foreach (Control control in _pagePanel.Controls)

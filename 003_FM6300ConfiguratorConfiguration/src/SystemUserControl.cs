@@ -116,9 +116,9 @@ namespace FM6300Configurator.Configuration
 			// validation.
 			deepSleepStatusComboBox.DataBindings[0].DataSourceUpdateMode = DataSourceUpdateMode.OnPropertyChanged;
 
-			sleepTimeoutNumericUpDown.DataBindings.Add("Text", _bindingSource, "SleepTmo");
-			sleepTimeoutNumericUpDown.DataBindings[0].DataSourceUpdateMode =
-				DataSourceUpdateMode.OnPropertyChanged;
+			var sleepTmoBinding = new Binding("Text", _bindingSource, "SleepTmo", false, DataSourceUpdateMode.OnPropertyChanged);
+			SetBindingHandlers(sleepTmoBinding);
+			sleepTimeoutNumericUpDown.DataBindings.Add(sleepTmoBinding);
 
 			// With no row for this profile, the ignition value is left unchecked and the bindings
 			// attach to an empty list.
@@ -138,13 +138,13 @@ namespace FM6300Configurator.Configuration
 			ignitionSourceComboBox.DataBindings[0].DataSourceUpdateMode =
 				DataSourceUpdateMode.OnPropertyChanged;
 
-			highVoltageLevelNumericUpDown.DataBindings.Add("Text", _bindingSource, "HighVoltageLevel");
-			highVoltageLevelNumericUpDown.DataBindings[0].DataSourceUpdateMode =
-				DataSourceUpdateMode.OnPropertyChanged;
+			var highVoltageLevelBinding = new Binding("Text", _bindingSource, "HighVoltageLevel", false, DataSourceUpdateMode.OnPropertyChanged);
+			SetBindingHandlers(highVoltageLevelBinding);
+			highVoltageLevelNumericUpDown.DataBindings.Add(highVoltageLevelBinding);
 
-			lowVoltageLevelNumericUpDown.DataBindings.Add("Text", _bindingSource, "LowVoltageLevel");
-			lowVoltageLevelNumericUpDown.DataBindings[0].DataSourceUpdateMode =
-				DataSourceUpdateMode.OnPropertyChanged;
+			var lowVoltageLevelBinding = new Binding("Text", _bindingSource, "LowVoltageLevel", false, DataSourceUpdateMode.OnPropertyChanged);
+			SetBindingHandlers(lowVoltageLevelBinding);
+			lowVoltageLevelNumericUpDown.DataBindings.Add(lowVoltageLevelBinding);
 		}
 
 		protected override void ClearDataBindings()

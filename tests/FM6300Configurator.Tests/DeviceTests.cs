@@ -90,9 +90,10 @@ namespace FM6300Configurator.Tests
         [Fact]
         public void WrittenProfileReadsBackEqual()
         {
-            Profile written = MappingTests.ReadDefaultProfile();
+            Profile written = ProtocolTests.ReadDefaultProfile();
             written.GlobalParameters.FindById(((int)GlobalType.Apn1).ToString(CultureInfo.InvariantCulture)).Value = "internet";
             written.Trip.FindByProfileNumber(2).Timeout = 321;
+            written.IO.FindByIOIdProfileNumber(5, 3).HighLevel = -40;
             Connect();
 
             Assert.True(Await<ProfileSentEventArgs>(h => _port.ConfigurationSent += h, h => _port.ConfigurationSent -= h, () => _port.WriteConfiguration(written, false, ""), 60).Sent);
@@ -116,26 +117,6 @@ namespace FM6300Configurator.Tests
             DeviceResetEventArgs reset = Await<DeviceResetEventArgs>(h => _port.DeviceReseted += h, h => _port.DeviceReseted -= h, _port.ResetDevice, 40);
 
             Assert.Equal(new object[] { "01.02.03", SecurityState.Unsecured }, new object[] { reset.CodeVersion, reset.Security });
-        }
-
-        [Fact]
-        public void AddedKeywordIsAskedForAtConnectAndLogsIn()
-        {
-            try
-            {
-                Connect();
-                Assert.True(Await<ConfSecurityEventArgs>(h => _port.KeywordAdded += h, h => _port.KeywordAdded -= h, () => _port.AddKeyword("secret", "secret"), 15).Success);
-                Disconnect();
-
-                OnlyDeviceFoundEventArgs found = Connect();
-                Assert.Equal(new object[] { SecurityState.On, true }, new object[] { found.SecuritySatus, found.LoginRequired });
-                Assert.True(Await<LoginEventArgs>(h => _port.AfterLogin += h, h => _port.AfterLogin -= h, () => _port.Login("secret", found.LoginCount), 15).Success);
-            }
-            finally
-            {
-                Disconnect();
-                _device.Start();
-            }
         }
 
         [Fact]
@@ -173,11 +154,12 @@ namespace FM6300Configurator.Tests
             try
             {
                 Connect();
-                Await<ConfSecurityEventArgs>(h => _port.KeywordAdded += h, h => _port.KeywordAdded -= h, () => _port.AddKeyword("old", "old"), 15);
+                Assert.True(Await<ConfSecurityEventArgs>(h => _port.KeywordAdded += h, h => _port.KeywordAdded -= h, () => _port.AddKeyword("old", "old"), 15).Success);
                 Assert.True(Await<ConfSecurityEventArgs>(h => _port.KeywordChanged += h, h => _port.KeywordChanged -= h, () => _port.ChangeKeyword("old", "new", "new"), 15).Success);
                 Disconnect();
 
                 OnlyDeviceFoundEventArgs found = Connect();
+                Assert.Equal(new object[] { SecurityState.On, true }, new object[] { found.SecuritySatus, found.LoginRequired });
                 Assert.Equal(new[] { false, true }, new[] { "old", "new" }.Select(keyword =>
                     Await<LoginEventArgs>(h => _port.AfterLogin += h, h => _port.AfterLogin -= h, () => _port.Login(keyword, found.LoginCount), 15).Success));
                 Assert.True(Await<ConfSecurityEventArgs>(h => _port.SecurityOff += h, h => _port.SecurityOff -= h, _port.SwitchSecurityOff, 15).Success);

@@ -106,7 +106,7 @@ namespace FM6300Configurator.Tests
             {
                 using (FileStream stream = File.Create(file))
                 using (var writer = new ConfigurationWriter(stream))
-                    writer.Write(new Jalterex.Configurator.Mapping.Configuration(new ConfigurationParameterCreator(new Fm53ParameterMapping()).CreateConfigParameters(MappingTests.ReadDefaultProfile()))
+                    writer.Write(new Jalterex.Configurator.Mapping.Configuration(new ConfigurationParameterCreator(new Fm53ParameterMapping()).CreateConfigParameters(ProtocolTests.ReadDefaultProfile()))
                     {
                         ModuleType = moduleType, ConfiguratorVersion = configuratorVersion
                     });
@@ -165,7 +165,7 @@ namespace FM6300Configurator.Tests
         [Fact]
         public void LoadDefaultsUndoesAnEdit()
         {
-            decimal defaultTimeout = MappingTests.ReadDefaultProfile().Trip.FindByProfileNumber(1).Timeout;
+            decimal defaultTimeout = ProtocolTests.ReadDefaultProfile().Trip.FindByProfileNumber(1).Timeout;
             decimal[] seen = Ui.Run(() =>
             {
                 PageTests.Choose(_selector, 1);

@@ -16,6 +16,15 @@ namespace FM6300Configurator.Tests
     {
         private const string Imei = "352093081234567";
 
+        internal static Profile ReadDefaultProfile()
+        {
+            using (var reader = new ProfileReader<Profile>())
+            {
+                Assert.Equal(ProfileReaderResult.Success, reader.ReadFile(Common.Constants.DefaultProfilePath));
+                return (Profile)reader.Profile.Copy();
+            }
+        }
+
         /// <summary>The connect reply parsed and judged the way GpsSerialPort does it on connect, login and reset.</summary>
         [Theory]
         [InlineData("[CONF.SECURITY]->{0},01.02.03,{1},53\r\n", SecurityState.Unsecured, false, 3)]
@@ -57,7 +66,7 @@ namespace FM6300Configurator.Tests
         public void ProfileFramesAreDecodedOnlyWhenCompleteAndTheirCrcHolds()
         {
             string apn = ((int)GlobalType.Apn1).ToString(CultureInfo.InvariantCulture);
-            Profile edited = MappingTests.ReadDefaultProfile();
+            Profile edited = ReadDefaultProfile();
             edited.GlobalParameters.FindById(apn).Value = "internet";
             var hex = new StringBuilder();
             foreach (ConfigurationParameter p in new ConfigurationParameterCreator(new Fm53ParameterMapping()).CreateConfigParameters(edited))
