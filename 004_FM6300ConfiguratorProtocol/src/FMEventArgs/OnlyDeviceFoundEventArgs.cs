@@ -5,52 +5,28 @@ namespace FM6300Configurator.Protocol.FMEventArgs
     /// <summary>
     /// The end of a device search: whether a device was found, where, and what it reported.
     /// </summary>
-    public class OnlyDeviceFoundEventArgs : DeviceFoundEventArgs
+    public class OnlyDeviceFoundEventArgs : FM5XXXFoundEventArgs
     {
-        private string _imei;
+        private bool _found;
 
-        private FirmwareVersion _fwVersion;
-
-        private SecurityState _securityStatus;
-
-        private bool _loginRequired;
-
-        private byte _loginCounter;
+        private string _portName;
 
         public OnlyDeviceFoundEventArgs(bool found, string portName, string imei, FirmwareVersion fwversion,
             SecurityState securityStatus, bool loginRequired, byte loginCounter)
-            : base(found, portName)
+            : base(imei, fwversion, securityStatus, loginRequired, loginCounter)
         {
-            _imei = imei;
-            _fwVersion = fwversion;
-            _securityStatus = securityStatus;
-            _loginRequired = loginRequired;
-            _loginCounter = loginCounter;
+            _found = found;
+            _portName = portName;
         }
 
-        public string IMEI
+        public bool Found
         {
-            get { return _imei; }
+            get { return _found; }
         }
 
-        public FirmwareVersion FirmwareVersion
+        public string PortName
         {
-            get { return _fwVersion; }
-        }
-
-        public SecurityState SecuritySatus
-        {
-            get { return _securityStatus; }
-        }
-
-        public bool LoginRequired
-        {
-            get { return _loginRequired; }
-        }
-
-        public byte LoginCount
-        {
-            get { return _loginCounter; }
+            get { return _portName; }
         }
     }
 }
