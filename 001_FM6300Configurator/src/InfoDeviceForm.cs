@@ -77,6 +77,8 @@ namespace FM6300Configurator
             }
             catch 
             {
+                if (IsDisposed || InvokeRequired)
+                    return;
                 // Slot indices 0 to 4 map in order to the five address boxes, left to right in the
                 // lower row.
                 lls1AddrTextBox.Text=$"{args.info.GetAddr(0)}";
@@ -160,6 +162,8 @@ namespace FM6300Configurator
             }
             catch 
             {
+                if (IsDisposed || InvokeRequired)
+                    return;
                 din1StatusLabel.Text = "DIN1=" + args.info.GetDin1;
                 din1StatusLabel.Text = "DIN1=" + args.info.GetDin1;
                 din2StatusLabel.Text = "DIN2=" + args.info.GetDin2;
@@ -283,11 +287,16 @@ namespace FM6300Configurator
         }
 
         /// <summary>
-        /// Only the designer component container is disposed here. The handlers added to _port in
-        /// the constructor stay attached.
+        /// The designer component container is disposed here, and the handlers added to _port in
+        /// the constructor are detached.
         /// </summary>
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                _port.DeveiceIOInfoReceived -= OnDeviceIOInfoReceived;
+                _port.LLActiveAdressReceived -= OnActiveLLSAddressReceived;
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
