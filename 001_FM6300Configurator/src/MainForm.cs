@@ -1223,6 +1223,7 @@ namespace FM6300Configurator
                         catch (Exception ex)
                         {
                             _log.ErrorFormat("SaveProfileToFile(). {0}", ex);
+                            MessageBox.Show(this, ex.Message, Resources.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                     }
                 }
@@ -1702,10 +1703,10 @@ namespace FM6300Configurator
                         {
                             AfterSerialPortAction();
                             SetStatusStripText(string.Empty);
-                            SetConnectionState(ConnectionState.Closed);
                             // Whether the port is open decides between "device not found" and
                             // "port could not be opened".
                             var msg = _port.IsOpen ? Resources.DeviceNotFoundMsg : Resources.PortNotOpened;
+                            SetConnectionState(ConnectionState.Closed);
                             MessageBox.Show(this, string.Format(msg, _port.PortName), Resources.DeviceNotFoundTitle,
                                             MessageBoxButtons.OK, MessageBoxIcon.Error);
                         };
@@ -2244,7 +2245,7 @@ namespace FM6300Configurator
             loadProfileToolStripButton.Enabled = portAndBusy;
             saveToolStripButton.Enabled = portAndBusy && profileSizeOk;
             loadDefaultsToolStripButton.Enabled = !isPortBusy ;
-            loadProfileToolStripButton.Enabled = !isPortBusy;
+            loadFromFileToolStripButton.Enabled = !isPortBusy;
             saveToFileToolStripButton.Enabled = !isPortBusy && profileSizeOk;
             resetDeviceToolStripButton.Enabled = portAndBusy;
             infoDeviceToolStripButton.Enabled = portAndBusy;
