@@ -17,9 +17,9 @@ namespace FM6300Configurator.Common.Extensions
         /// <param name="action">The action.</param>
         public static void InvokeIfRequired(this Control control, Action action)
         {
-            // Skips only a control that is both disposed and hidden; every other control goes on
+            // Skips a disposed control; every other control goes on
             // to the invoke path.
-            if (control.IsDisposed && !control.Visible)
+            if (control.IsDisposed)
             {
                 return;
             }
