@@ -249,11 +249,10 @@ namespace FM6300Configurator.Common
         GarminUnicode = 30,
 
         /// <summary>
-        /// The default is declared as a bool from the text "1", while the input rule accepts the
-        /// digits 0 or 1.
+        /// The default is 1, with the digits 0 or 1 accepted as input.
         /// </summary>
         [GlobalParameter(Command = "J1708", Name = "j1708enable")]
-        [DefaultValue(typeof(bool), "1")]
+        [DefaultValue(typeof(int), "1")]
         [RegularExpression("0|1")]
         J1708Enable = 31,
         
@@ -325,12 +324,12 @@ namespace FM6300Configurator.Common
 
 
         /// <summary>
-        /// The input rule admits only an optional plus sign and up to 32 digits, and the same
+        /// The input rule admits up to 32 characters, and the same
         /// applies to every sim1_gprs and sim2_gprs entry.
         /// </summary>
         [GlobalParameter(Command = "sim1_gprs", Name = "apn1")]
         [DefaultValue(typeof(string), "")]
-        [RegularExpression("[+]?\\d{0,32}")]
+        [RegularExpression(".{0,32}")]
         Apn1 = 40,
 
 
@@ -339,7 +338,7 @@ namespace FM6300Configurator.Common
         /// </summary>
         [GlobalParameter(Command = "sim1_gprs", Name = "apn_user1")]
         [DefaultValue(typeof(string), "")]
-        [RegularExpression("[+]?\\d{0,32}")]
+        [RegularExpression(".{0,32}")]
         ApnUser1 = 41,
 
 
@@ -348,7 +347,7 @@ namespace FM6300Configurator.Common
         /// </summary>
         [GlobalParameter(Command = "sim1_gprs", Name = "apn_password1")]
         [DefaultValue(typeof(string), "")]
-        [RegularExpression("[+]?\\d{0,32}")]
+        [RegularExpression(".{0,32}")]
         ApnPassword1 = 42,
 
         /// <summary>
@@ -356,7 +355,7 @@ namespace FM6300Configurator.Common
         /// </summary>
         [GlobalParameter(Command = "sim2_gprs", Name = "apn2")]
         [DefaultValue(typeof(string), "")]
-        [RegularExpression("[+]?\\d{0,32}")]
+        [RegularExpression(".{0,32}")]
         Apn2 = 43,
 
 
@@ -365,7 +364,7 @@ namespace FM6300Configurator.Common
         /// </summary>
         [GlobalParameter(Command = "sim2_gprs", Name = "apn_user2")]
         [DefaultValue(typeof(string), "")]
-        [RegularExpression("[+]?\\d{0,32}")]
+        [RegularExpression(".{0,32}")]
         ApnUser2 = 44,
 
 
@@ -374,7 +373,7 @@ namespace FM6300Configurator.Common
         /// </summary>
         [GlobalParameter(Command = "sim2_gprs", Name = "apn_password2")]
         [DefaultValue(typeof(string), "")]
-        [RegularExpression("[+]?\\d{0,32}")]
+        [RegularExpression(".{0,32}")]
         ApnPassword2 = 45,
 
         /// <summary>
@@ -497,7 +496,7 @@ namespace FM6300Configurator.Common
         tachoDevice = 63,
         
         /// <summary>
-        /// web_ddd domain, under the same digits-only rule as the APN entries.
+        /// web_ddd domain, under a digits-only rule.
         /// </summary>
         [GlobalParameter(Command = "web_ddd", Name = "web_ddd_domain")]
         [DefaultValue(typeof(string), "")]
@@ -545,7 +544,7 @@ namespace FM6300Configurator.Common
         ConfigurationEndDelimiter = 69,
 
         /// <summary>
-        /// Bluetooth name, under the same digits-only rule as the APN entries.
+        /// Bluetooth name, under a digits-only rule.
         /// </summary>
         [GlobalParameter(Command = "BT", Name = "BT_NAME")]
         [DefaultValue(typeof(string), "")]
@@ -612,10 +611,10 @@ namespace FM6300Configurator.Common
         NtpMode = 80,
 
         /// <summary>
-        /// The default is a bool from the text "1", with 0 or 1 accepted as input.
+        /// The default is 1, with 0 or 1 accepted as input.
         /// </summary>
         [GlobalParameter(Command = "tcp_link_mode_buffering", Name = "tcp_link_mode_buffering")]
-        [DefaultValue(typeof(bool), "1")]
+        [DefaultValue(typeof(int), "1")]
         [RegularExpression("0|1")]
         TcpLinkModeBuffering = 81,
 
