@@ -88,7 +88,7 @@ namespace FM6300Configurator.Common
         /// </summary>
         public void Add(IOElement element)
         {
-            BaseAdd(element.Id, element);
+            BaseAdd(element);
         }
     }
 
