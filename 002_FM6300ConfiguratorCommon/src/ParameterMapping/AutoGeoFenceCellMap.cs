@@ -666,8 +666,7 @@ namespace FM6300Configurator.Common.ParameterMapping
     public class IboxDataCellMap : FmDataSetCell
     {
         /// <summary>
-        /// The fifth field is matched but never written back, so only the first four fields are
-        /// stored.
+        /// All five fields are matched and written back to the stored settings.
         /// </summary>
         private static readonly Regex EventDataRegex = new Regex(@"(?<priority>\d*),(?<high>\d*),(?<low>\d*),(?<operand>\d*),(?<avgcounter>\d*)");
 
@@ -727,12 +726,14 @@ namespace FM6300Configurator.Common.ParameterMapping
             int low = int.Parse(match.Groups["low"].Value != "" ? match.Groups["low"].Value : "0");
             // An empty operand defaults to 5, unlike the other fields, which default to 0.
             byte operand = byte.Parse(match.Groups["operand"].Value != "" ? match.Groups["operand"].Value : "5");
+            ushort avgcounter = ushort.Parse(match.Groups["avgcounter"].Value != "" ? match.Groups["avgcounter"].Value : "0");
 
             var event_config = profile.Ibox.FindByIboxIdProfileNumber(_eventIndex, _profile_nr);
             event_config.Priority = priority;
             event_config.HighLevel = high;
             event_config.LowLevel = low;
             event_config.GenerateEvent = operand;
+            event_config.AvgCounter = avgcounter;
         }
     }
 }
