@@ -49,8 +49,7 @@ namespace FM6300Configurator.Common.ParameterMapping
             Profile.FMSRow fmsRow = profile.FMS.FindByFMSIdProfileNumber(_eventIndex, _profile_nr);
             CultureInfo culture = new CultureInfo("en-US", false);
 
-            // Writes five fields, for example "2,100,50,1,10", while SetValue reads only four of
-            // them.
+            // Writes five fields, for example "2,100,50,1,10", which SetValue reads back.
             return new StringBuilder().Append(fmsRow.Priority).Append(",")
                 .Append(fmsRow.HighLevel).Append(",")
                 .Append(fmsRow.LowLevel).Append(",")
@@ -84,12 +83,16 @@ namespace FM6300Configurator.Common.ParameterMapping
             fmsRow.HighLevel = high;
             fmsRow.LowLevel = low;
             fmsRow.GenerateEvent = operand;
+            if (match.Groups["avg_const"].Success)
+            {
+                fmsRow.AvgCounter = ushort.Parse(match.Groups["avg_const"].Value != "" ? match.Groups["avg_const"].Value : "0");
+            }
 
         }
 
         /// <summary>
         /// The match is not anchored, so it can succeed on a substring of the input. A fifth field
-        /// is accepted, but it is never stored.
+        /// is accepted and stored as the average counter.
         /// </summary>
         private static readonly Regex EventDataRegex = new Regex(@"(?<priority>\d*),(?<high>\d*),(?<low>\d*),(?<operand>\d*)(,(?<avg_const>\d*))*");
     }
