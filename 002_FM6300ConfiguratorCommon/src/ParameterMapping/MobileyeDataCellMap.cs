@@ -44,8 +44,7 @@ namespace FM6300Configurator.Common.ParameterMapping
             Profile.MobileyeRow mbeRow = profile.Mobileye.FindByMobileyeIdProfileNumber(_eventIndex, _profile_nr);
             CultureInfo culture = new CultureInfo("en-US", false);
 
-            // Writes five fields, including the average counter; SetValue never stores that
-            // counter.
+            // Writes five fields, including the average counter.
             return new StringBuilder().Append(mbeRow.Priority).Append(",")
                 .Append(mbeRow.HighLevel).Append(",")
                 .Append(mbeRow.LowLevel).Append(",")
@@ -70,16 +69,18 @@ namespace FM6300Configurator.Common.ParameterMapping
             int low = int.Parse(match.Groups["low"].Value != "" ? match.Groups["low"].Value : "0");
             // An empty operand becomes 5, unlike the 0 or 3 used in the other cells.
             byte operand = byte.Parse(match.Groups["operand"].Value != "" ? match.Groups["operand"].Value : "5");
+            ushort avgCounter = ushort.Parse(match.Groups["avgcounter"].Value != "" ? match.Groups["avgcounter"].Value : "0");
 
             Profile.MobileyeRow mbeRow = profile.Mobileye.FindByMobileyeIdProfileNumber(_eventIndex, _profile_nr);
             mbeRow.Priority = priority;
             mbeRow.HighLevel = high;
             mbeRow.LowLevel = low;
             mbeRow.GenerateEvent = operand;
+            mbeRow.AvgCounter = avgCounter;
         }
 
         /// <summary>
-        /// The fifth group is matched but never read.
+        /// The fifth group holds the average counter.
         /// </summary>
         private static readonly Regex EventDataRegex = new Regex(@"(?<priority>\d*),(?<high>\d*),(?<low>\d*),(?<operand>\d*),(?<avgcounter>\d*)"); 
         }
