@@ -22,7 +22,7 @@ namespace FM6300Configurator.Configuration.Bluetooth
 		[System.Diagnostics.DebuggerNonUserCode]
 		public void InitializeComponent()
 		{
-			this.StartupUri = new System.Uri("FM6300Configurator.Configuration.Bluetooth.BlueToothWindow.xaml", System.UriKind.Relative);
+			this.StartupUri = new System.Uri("/FM6300Configurator.Configuration;component/bluetooth/bluetoothlink.xaml", System.UriKind.Relative);
 
 			if (_contentLoaded)
 			{
