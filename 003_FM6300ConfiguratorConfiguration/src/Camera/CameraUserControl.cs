@@ -247,9 +247,9 @@ namespace FM6300Configurator.Configuration.Camera
         private void check_for_dout3(object sender)
         {
             ComboBox c = sender as ComboBox;
-            // The unboxing cast requires SelectedValue to be a boxed byte, which holds while the
-            // items come from cameraPowerControl.
-            byte value = (byte)c.SelectedValue;
+            // Convert.ToByte turns a null SelectedValue (no matching item) into 0, which is not
+            // the DOUT3 case.
+            byte value = Convert.ToByte(c.SelectedValue);
             if(value == 4)
             {
                 // DOUT3 cannot power the camera if a scenario of the same profile already drives
