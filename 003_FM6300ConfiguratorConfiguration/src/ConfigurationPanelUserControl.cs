@@ -367,9 +367,9 @@ namespace FM6300Configurator.Configuration
         protected void SetDataSource<TDataGridView, TDataRow>(TDataGridView dataGridView, Expression<Func<Profile, TypedTableBase<TDataRow>>> tableSelector)
             where TDataGridView : DataGridView where TDataRow : DataRow
         {
-            // Grid names must be unique here, and the grid is recorded even if the source lookup
-            // then throws.
-            _dataGridViewsDictionary.Add(dataGridView.Name, dataGridView);
+            // A grid set again under the same name replaces its entry, and the grid is recorded even
+            // if the source lookup then throws.
+            _dataGridViewsDictionary[dataGridView.Name] = dataGridView;
 
             var selector = tableSelector.Compile();
             string tableName = selector(_profile).TableName;
