@@ -199,6 +199,8 @@ namespace FM6300Configurator.Configuration.ControlsEx
                 _monitoring = value;
 
                 OnPropertyChanged();
+                OnPropertyChanged("Visible");
+                OnVisibilityChanged();
             }
         }
 
