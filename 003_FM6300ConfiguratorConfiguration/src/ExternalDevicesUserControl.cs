@@ -688,9 +688,8 @@ namespace FM6300Configurator.Configuration
                 modeComboBox.SelectedIndex = _com2Index;
             }
             _com2Index = modeComboBox.SelectedIndex;
-            // This parse throws if COM2 has no selection, unlike Com2Mode, which falls back to
-            // "5".
-            var mode = (ComMode)Enum.Parse(typeof(ComMode), (string)modeComboBox.SelectedValue);
+            // Com2Mode falls back to "5" if COM2 has no selection.
+            var mode = Com2Mode;
             ChangeBaudRate(sender as ComboBox);
             ChangeTsEnable(sender as ComboBox);
             ChangeTcpLinkBuffering(sender as ComboBox);
