@@ -115,9 +115,9 @@ namespace FM6300Configurator.Configuration.FeaturesControls
                     return false;
                 }
 
-                dataTable.BeginLoadData();
-                
                 int length = rows.Count();
+                var targets = new DataRow[length];
+                var ids = new string[length];
                 for (int i = 0; i < length; i++)
                 {
                     string row = rows[i];
@@ -129,12 +129,27 @@ namespace FM6300Configurator.Configuration.FeaturesControls
                         continue;
                     }
 
-                    // IDs are written as they are; ColumnChanging on the panel validates them, and
-                    // CheckTableFullness later fixes their length.
-                    dataTable.Rows[int.Parse(fields[0])]["IButtonId"] = fields[1];
+                    targets[i] = dataTable.Rows[int.Parse(fields[0])];
+                    ids[i] = fields[1];
                 }
 
-                dataTable.EndLoadData();
+                dataTable.BeginLoadData();
+                try
+                {
+                    for (int i = 0; i < length; i++)
+                    {
+                        if (targets[i] == null)
+                            continue;
+
+                        // IDs are written as they are; ColumnChanging on the panel validates them, and
+                        // CheckTableFullness later fixes their length.
+                        targets[i]["IButtonId"] = ids[i];
+                    }
+                }
+                finally
+                {
+                    dataTable.EndLoadData();
+                }
                 return true;
             }
             catch (Exception ex)
