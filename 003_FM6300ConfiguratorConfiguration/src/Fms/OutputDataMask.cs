@@ -36,13 +36,17 @@ namespace FM6300Configurator.Configuration.Fms
             }
             set
             {
+                for (int i = 0; i < 8; i++)
+                {
+                    _outputDataMask[i] = GetOutputDataMaskBit(i);
+                }
                 if (Equals(value, _outputDataMask[index]))
                 {
                     return;
                 }
                 _outputDataMask[index] = value;
-                // The whole byte is rebuilt from all eight cached bits, so bits that were never
-                // read since the row last changed are written from stale values.
+                // The whole byte is rebuilt from all eight cached bits, which were just reloaded
+                // from the row.
                 SetOutputDataMaskBit(_outputDataMask);
                 // A null property name tells WPF that every indexer binding must refresh.
                 OnPropertyChanged(null);
