@@ -174,6 +174,7 @@ namespace FM6300Configurator.Configuration.GSMControls
         private void ValidateTextBox(TextBox textBox)
         {
             int pos = textBox.SelectionStart;
+            int index = 0;
             string text = textBox.Text;
             var stringBuilder = new System.Text.StringBuilder();
             foreach (Char c in text)
@@ -182,10 +183,11 @@ namespace FM6300Configurator.Configuration.GSMControls
                 {
                     stringBuilder.Append(c);
                 }
-                else
+                else if (index < textBox.SelectionStart)
                 {
                     pos = pos - 1;
                 }
+                index++;
             }
             // Setting Text raises TextChanged again; the second pass removes nothing, so the loop
             // stops there.
