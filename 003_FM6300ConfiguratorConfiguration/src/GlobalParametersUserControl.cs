@@ -315,18 +315,16 @@ namespace FM6300Configurator.Configuration
         }
 
         /// <summary>
-        /// Rebuilds the paired list from the device's reply. The table is cleared on the calling
-        /// thread; rows are added on the UI thread when a marshal is needed.
+        /// Rebuilds the paired list from the device's reply. The table is cleared and rows are
+        /// added on the UI thread when a marshal is needed.
         /// </summary>
         private void _port_BTPairResultsReceived(object sender, BTQueryResultsReceivedArgs e)
         {
-           
-            bt_paired_table.Clear();
-            
             if (BTPairedListBox.InvokeRequired)
             {
                 BTPairedListBox.Invoke(new MethodInvoker(() =>
                 {
+                    bt_paired_table.Clear();
                     // Dictionary Keys and Values enumerate in the same order, so index i of both
                     // lists belongs to one device. The count check guards the pairing by index.
                     var address = e.Data.Keys.ToList();
@@ -347,6 +345,7 @@ namespace FM6300Configurator.Configuration
                 // them a second time.
                 return;
             }
+            bt_paired_table.Clear();
             var add = e.Data.Keys.ToList();
             var nam = e.Data.Values.ToList();
             if (add.Count == nam.Count)
@@ -370,9 +369,9 @@ namespace FM6300Configurator.Configuration
         {
             if (discoveredBTListBox.InvokeRequired)
             {
-                bt_found_table.Clear();
                 discoveredBTListBox.Invoke(new MethodInvoker(() =>
                 {
+                    bt_found_table.Clear();
                     var add = e.Data.Keys.ToList();
                     var nam = e.Data.Values.ToList();
                     if (add.Count == nam.Count)
