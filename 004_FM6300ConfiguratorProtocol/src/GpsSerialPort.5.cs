@@ -363,15 +363,14 @@ namespace FM6300Configurator.Protocol
 
                 _isBusy = true;
                 string[] tempNames = Jalterex.IO.SerialPort.Utilities.GetPortNamesSortedByNumber();
-                // The array has one slot per system port. Slots the reordering does not fill stay
-                // null.
+                // The array has one slot per system port. The reordering fills every slot.
                 string[] names = new string[tempNames.Length];
                 int poz = 0;
                 bool found = false;
 
                 // When startPortName exists, the list becomes that port followed by the ports
-                // sorted after it. Ports sorted before it are left out. For example, with COM1,
-                // COM3 and COM5 and a start of COM3, the list is COM3, COM5, null.
+                // sorted after it, then the ports sorted before it. For example, with COM1,
+                // COM3 and COM5 and a start of COM3, the list is COM3, COM5, COM1.
                 foreach (var name in tempNames)
                 { 
                     if (found)
@@ -392,17 +391,18 @@ namespace FM6300Configurator.Protocol
 
                 // When startPortName is not among the ports, no name matches in this loop, so
                 // every port is copied in sorted order.
-                if (false == found)
+                if (found)
                 {
-                    foreach (var name in tempNames)
+                    poz += 1;
+                }
+                foreach (var name in tempNames)
+                {
+                    if (name == startPortName)
+                    { break; }
+                    else
                     {
-                        if (name == startPortName)
-                        { break; }
-                        else
-                        {
-                            names[poz] = name;
-                            poz += 1;
-                        }
+                        names[poz] = name;
+                        poz += 1;
                     }
                 }
 
