@@ -699,6 +699,7 @@ namespace FM6300Configurator.Protocol
                         do
                         {
                             ClearBuffer();
+                            dataTable.Rows.Clear();
                             polyAppendResult = AppendLLSPolynoms("1", existingRowOne, out newRowOne);
                             // AppendLLSPolynoms only ever returns GlobalParametersReceived or
                             // Failed, so the Ok checks never match any value it returns.
