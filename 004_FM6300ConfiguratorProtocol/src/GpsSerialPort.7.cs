@@ -288,8 +288,10 @@ namespace FM6300Configurator.Protocol
                         bluetoothClient.GetStream().Write(aux, 0, aux.Length);
                         do
                         {
-                            // Read blocks until some data arrives, so the timeout check in the
-                            // loop condition runs only between reads and cannot cut a read short.
+                            // Read is called only when data is waiting, so the timeout check in
+                            // the loop condition can end the loop while nothing arrives.
+                            if (!bluetoothClient.GetStream().DataAvailable)
+                                continue;
                             bluetoothClient.GetStream().Read(buffer, 0, buffer.Length);
                             // The request is encoded as ASCII while the reply is decoded as UTF-8;
                             // the full 25-byte buffer is decoded even after a short read, so bytes
@@ -304,8 +306,9 @@ namespace FM6300Configurator.Protocol
                         stopWatch.Stop();
                         // anyErrors is declared inside the loop, so it starts as null for every
                         // packet and never carries a result from one packet to the next.
-                        anyErrors = anyErrors == null ? responsePacket.IsValid : anyErrors & responsePacket.IsValid;
-                        if (!responsePacket.IsValid)
+                        var packetValid = responsePacket != null && responsePacket.IsValid;
+                        anyErrors = anyErrors == null ? packetValid : anyErrors & packetValid;
+                        if (!packetValid)
                         {
                             Debug(@"No response for packet {0}", requestPacket.Request);
                             Debug(@"***** ELAPSED TIME {0} ms *****", stopWatch.ElapsedMilliseconds);
