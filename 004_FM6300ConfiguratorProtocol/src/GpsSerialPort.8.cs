@@ -523,9 +523,10 @@ namespace FM6300Configurator.Protocol
 
                                 // allPacketsSent stays null until the first packet. After that it
                                 // becomes true only while every response so far is valid.
-                                allPacketsSent = allPacketsSent == null ? response.IsValid : allPacketsSent.Value && response.IsValid;
+                                var packetValid = response != null && response.IsValid;
+                                allPacketsSent = allPacketsSent == null ? packetValid : allPacketsSent.Value && packetValid;
 
-                                if (!response.IsValid)
+                                if (!packetValid)
                                 {
                                     Debug("No response for packet {0}", pkt.Request);
                                     Debug("***** ELAPSED TIME {0} ms *****", sw.ElapsedMilliseconds);
