@@ -60,7 +60,7 @@ namespace FM6300Configurator.Protocol.Parsing
 
                 // RawDeserializeEx returns null unless at least 4000 bytes (8000 hex characters)
                 // were collected.
-                var ib_list = (ibutton_list_t)RawDeserializeEx(bytes, typeof(ibutton_list_t));
+                var ib_list = RawDeserializeEx(bytes, typeof(ibutton_list_t)) as ibutton_list_t?;
 
                 // Every 16 hex characters (8 bytes) form one key id, and rows are numbered from 0
                 // in the order they appear. Substring throws if the text is not a whole number of
