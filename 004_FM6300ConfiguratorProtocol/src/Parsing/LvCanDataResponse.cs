@@ -43,6 +43,7 @@ namespace FM6300Configurator.Protocol.Parsing
 
 
             string[] data = match.Groups["data"].Value.Split(',');
+            CanData = data;
 
             // Exactly 38 fields are required. Otherwise the profile is not touched.
             if (data.Count() != 38)
