@@ -75,8 +75,8 @@ namespace FM6300Configurator.Protocol.Parsing
                 if (!suppliedResponseParsed)
                 {
                     // Maps each raw reply that failed to parse to the default used in its place. A
-                    // duplicate raw reply text makes Add throw.
-                    validatedResponses.Add(responses[id].Response, parsers[id].DefaultValue);
+                    // duplicate raw reply text keeps the default of the last such reply.
+                    validatedResponses[responses[id].Response] = parsers[id].DefaultValue;
                 }
 
                 _log.DebugFormat("{1} - PARSING PACKET: {0}", responses[id].Response, parsingResult ? "OK" : "FAILED");
