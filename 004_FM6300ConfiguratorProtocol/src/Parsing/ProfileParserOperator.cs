@@ -34,11 +34,11 @@ namespace FM6300Configurator.Protocol.Parsing
 
             if (operatorMatch.Success)
             {
-                // RemoveEmptyEntries drops empty codes, so a reply with empty codes gives fewer
-                // than 50 entries and operatorCodes[i] throws.
+                // Empty codes are kept so each code stays in its slot; the trailing comma
+                // yields one extra empty entry after the 50 codes, which is not used.
                 string[] operatorCodes = operatorMatch.Groups["operatorCodes"].Value.Split(new char[] { ',' },
                                                                                          StringSplitOptions.
-                                                                                             RemoveEmptyEntries);
+                                                                                             None);
 
                 int i;
                 Profile.OperatorsListRow op;
