@@ -36,9 +36,9 @@ namespace FM6300Configurator.Protocol.Parsing
             if (sModesMatch.Success)
             {
                 // Empty entries are kept, so the field positions stay fixed. The block always
-                // yields 27 entries, so the loop runs once.
+                // yields 27 entries, or 28 with the trailing comma, so the loop runs once.
                 string[] sModesCodes = sModesMatch.Groups["sModes"].Value.Split(new char[] { ',' });
-                for (int i = 0; i < sModesCodes.Length; i += 27)
+                for (int i = 0; i + 27 <= sModesCodes.Length; i += 27)
                 {
                     Profile.sModesRow sMode = profile.sModes.NewsModesRow();
                     sMode.ProfileNumber = profileNumber;
