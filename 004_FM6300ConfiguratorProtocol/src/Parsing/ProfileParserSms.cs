@@ -58,9 +58,8 @@ namespace FM6300Configurator.Protocol.Parsing
         {
             get
             {
-                // Has only two commas, so it cannot match smsRegex. When the fallback is used, no
-                // row is added and Fill returns false.
-                return string.Format("P:SSms:0,,{0}", Constants.ResponsePacketEndToken);
+                // Has the three commas smsRegex expects; the empty time zone is left unset.
+                return string.Format("P:SSms:0,,,{0}", Constants.ResponsePacketEndToken);
             }
         }
         
