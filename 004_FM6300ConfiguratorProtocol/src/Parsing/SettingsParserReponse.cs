@@ -90,9 +90,9 @@ namespace FM6300Configurator.Protocol.Parsing
                 total_im = int.Parse( match.Groups[ "totalpart" ].Value );
             }
 
-            // If the last frame is not the final part, more input is expected and nothing is
-            // decoded yet.
-            if ( this_im != total_im )
+            // If the last frame is not the final part, or a part is missing, nothing is decoded
+            // yet.
+            if ( this_im != total_im || lines.Length != total_im )
             {
                 return 0;
             }
@@ -177,7 +177,14 @@ namespace FM6300Configurator.Protocol.Parsing
 
                                         // The buffer is one byte larger than the size so a 1-byte
                                         // value can still be read with ToUInt16.
-                                        current_byte_arr = new byte[ size + 1 ];
+                                        if ( size == 0 )
+                                        {
+                                            this.dict.Add( ID_ , "" );
+                                            cur_byte = 0;
+                                            current_byte_arr = new byte[ 2 ];
+                                        }
+                                        else
+                                            current_byte_arr = new byte[ size + 1 ];
                                     }
                                     break;
                                 case 2:
@@ -291,7 +298,8 @@ namespace FM6300Configurator.Protocol.Parsing
             Int32 input_crc;
             UInt16 calculated_crc;
 
-            // As with CFGM, decoding waits until the last frame seen is the final part.
+            // As with CFGM, decoding waits until the last frame seen is the final part and every
+            // part has arrived.
             foreach ( Match match in lines_f.Select( line => ParametersRegexF.Match( line ) ) )
             {
                 if ( !match.Success )
@@ -301,7 +309,7 @@ namespace FM6300Configurator.Protocol.Parsing
                 total_im = int.Parse( match.Groups[ "totalpart" ].Value );
             }
 
-            if ( this_im != total_im )
+            if ( this_im != total_im || lines_f.Length != total_im )
                 return 0;
 
             if ( total_im == 0 )
