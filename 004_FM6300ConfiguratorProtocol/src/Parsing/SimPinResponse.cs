@@ -10,7 +10,7 @@ namespace FM6300Configurator.Protocol.Parsing
          private static readonly Regex simpinRegex = new Regex( @"\[SIMPIN\.STATE\]:(?<simpinState>.+)" + Constants.ResponsePacketEndToken
                                                               , RegexOptions.Compiled | RegexOptions.CultureInvariant );
 
-         private static readonly Regex requireSimpinStateRegex = new Regex(@"(?<requireSimPinState>((NEED PIN)|(WRONG PIN)|(SIM NOT REGISTERED)|(PIN ENTER LIMIT)))"
+         private static readonly Regex requireSimpinStateRegex = new Regex(@"(?<requireSimPinState>((NEED PIN(?!2))|(WRONG PIN)|(SIM NOT REGISTERED)|(PIN ENTER LIMIT)))"
                                                                           , RegexOptions.Compiled | RegexOptions.CultureInvariant );
 
          private static readonly Regex initSimpinStateRegex = new Regex(@"(?<initSimPinState>(INIT)|(USER ENTERING PIN))"
