@@ -94,6 +94,9 @@ namespace FM6300Configurator.Tests
             written.GlobalParameters.FindById(((int)GlobalType.Apn1).ToString(CultureInfo.InvariantCulture)).Value = "internet";
             written.Trip.FindByProfileNumber(2).Timeout = 321;
             written.IO.FindByIOIdProfileNumber(5, 3).HighLevel = -40;
+            written.FMS.FindByFMSIdProfileNumber(0, 1).AvgCounter = 7;
+            written.Ibox.FindByIboxIdProfileNumber(0, 2).AvgCounter = 7;
+            written.Mobileye.FindByMobileyeIdProfileNumber(0, 4).AvgCounter = 7;
             Connect();
 
             Assert.True(Await<ProfileSentEventArgs>(h => _port.ConfigurationSent += h, h => _port.ConfigurationSent -= h, () => _port.WriteConfiguration(written, false, ""), 60).Sent);

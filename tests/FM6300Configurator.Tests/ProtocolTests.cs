@@ -79,6 +79,7 @@ namespace FM6300Configurator.Tests
             var partial = new SettingsParserReponse();
             partial.SettingsParserReponseF(first, false);
             Assert.False(partial.IsValid);
+            Assert.Equal(0, new SettingsParserReponse().SettingsParserReponseF(last, false));
 
             Assert.Throws<InvalidOperationException>(() => new SettingsParserReponse().SettingsParserReponseF(first + Frame(2, hex.ToString(half, hex.Length - half), 1), false));
 
