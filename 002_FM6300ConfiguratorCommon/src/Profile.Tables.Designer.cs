@@ -1,5 +1,5 @@
 // Typed DataSet members for Profile (tables, rows, constructor); the other members are in Profile.Designer.cs
-// and Profile.2.Designer.cs. Schema: Profile.xsd.
+// and Profile.InitClass.Designer.cs. Schema: Profile.xsd.
 #pragma warning disable 1591
 namespace FM6300Configurator.Common {
     using System;
