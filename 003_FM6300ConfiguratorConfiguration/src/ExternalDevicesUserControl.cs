@@ -688,8 +688,6 @@ namespace FM6300Configurator.Configuration
                 modeComboBox.SelectedIndex = _com2Index;
             }
             _com2Index = modeComboBox.SelectedIndex;
-            // Com2Mode falls back to "5" if COM2 has no selection.
-            var mode = Com2Mode;
             ChangeBaudRate(sender as ComboBox);
             ChangeTsEnable(sender as ComboBox);
             ChangeTcpLinkBuffering(sender as ComboBox);
