@@ -1,5 +1,5 @@
 // Stand-in for the FM6300 device, not the device: it keeps a device's state and answers the
-// configurator's serial requests (004 GpsSerialPort) in the shapes 004's parsers accept.
+// configurator's serial requests (Protocol GpsSerialPort) in the shapes its parsers accept.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -270,7 +270,7 @@ namespace FM6300DeviceStandIn
             return i == block.Length && count == ((block[3] << 8) | block[4]) ? block.Skip(5).ToArray() : null;
         }
 
-        /// <summary>CRC-16/ARC (poly 0xA001 reflected, init 0) over the characters, as 002 Crc16.</summary>
+        /// <summary>CRC-16/ARC (poly 0xA001 reflected, init 0) over the characters, as Common Crc16.</summary>
         static ushort Crc16(string text)
         {
             ushort crc = 0;
