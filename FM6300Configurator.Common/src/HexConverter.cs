@@ -75,7 +75,7 @@ namespace FM6300Configurator.Common
            string numberString =reverseString(reversedHexString);
            // Up to 16 hex digits are accepted, and 16 digits with the top bit set give a negative
            // value. More digits throw OverflowException; non-hex text throws FormatException.
-           long decNumber = (long)Convert.ToInt64(numberString, 16);
+           long decNumber = Convert.ToInt64(numberString, 16);
             return decNumber;
         }
 

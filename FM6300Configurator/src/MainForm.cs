@@ -403,10 +403,7 @@ namespace FM6300Configurator
                 // stays at Unknown.
                 if (_connectionState == ConnectionState.Open)
                 {
-                    // The cast assumes the port always raises this event with a
-                    // SimPinStateEventArgs. A plain PinStateEventArgs would throw an
-                    // InvalidCastException inside the UI callback.
-                    SetPinState(e.PinState, ((SimPinStateEventArgs)e).SimPinState);
+                    SetPinState(e.PinState, e.SimPinState);
                 }
             }));
         }
@@ -1849,7 +1846,7 @@ namespace FM6300Configurator
             BeginInvoke((MethodInvoker)delegate
                                             {
                                                 AfterSerialPortAction();
-                                                if (((SuccessEventArgs)e).Success)
+                                                if (e.Success)
                                                     SetStatusStripText(String.Format(Resources.SuccessDetailed_Format, e.RequestAnswer), MessageStatus.Ok);
                                                 else
                                                     SetStatusStripText(String.Format(Resources.FailedDetailed_Format, e.RequestAnswer), MessageStatus.Error);
@@ -1861,7 +1858,7 @@ namespace FM6300Configurator
             BeginInvoke((MethodInvoker)delegate
                                             {
                                                 AfterSerialPortAction();
-                                                if (((SuccessEventArgs)e).Success)
+                                                if (e.Success)
                                                 {
                                                     SetStatusStripText(String.Format(Resources.SuccessDetailed_Format, e.RequestAnswer), MessageStatus.Ok);
                                                     SetSecurityStatus(SecurityState.Off);
@@ -1876,7 +1873,7 @@ namespace FM6300Configurator
             BeginInvoke((MethodInvoker)delegate
                                             {
                                                 AfterSerialPortAction();
-                                                if (((SuccessEventArgs)e).Success)
+                                                if (e.Success)
                                                 {
                                                     SetStatusStripText(
                                                         String.Format(Resources.SuccessDetailed_Format, e.RequestAnswer), MessageStatus.Ok);
@@ -1893,7 +1890,7 @@ namespace FM6300Configurator
             BeginInvoke((MethodInvoker)delegate
                                             {
                                                 AfterSerialPortAction();
-                                                if (((SuccessEventArgs)e).Success)
+                                                if (e.Success)
                                                 {
                                                     SetStatusStripText(Resources.LoginSuccessful, MessageStatus.Ok);
                                                     // The connection is only marked Open after a

@@ -249,7 +249,7 @@ namespace FM6300Configurator.Protocol.Parsing
                 if ( result != ProfileReaderResult.Success )
                     return 0;
 
-                _profile = ( Profile )( ( System.Data.DataSet )profileReader.Profile ).Copy();
+                _profile = ( Profile )profileReader.Profile.Copy();
             }
 
             var parser = new Fm63ConfigurationParser( new Fm53ParameterMapping() );
@@ -448,7 +448,7 @@ namespace FM6300Configurator.Protocol.Parsing
                 if ( result != ProfileReaderResult.Success )
                     return 0;
 
-                _profile = ( Profile )( ( System.Data.DataSet )profileReader.Profile ).Copy();
+                _profile = ( Profile )profileReader.Profile.Copy();
             }
 
             var parser = new Fm63ConfigurationParser( new Fm53ParameterMapping() );
