@@ -530,7 +530,6 @@ namespace FM6300Configurator.Protocol
             stopWatch.Start();
 
 
-            var fullResult = new StringBuilder();
             string aux1;
             int bytesRead=0;
             SettingsParserReponse parserResponse = new SettingsParserReponse();

@@ -431,7 +431,6 @@ namespace FM6300Configurator.Protocol
                     // Parse auto data                
                     var simPacket = new SimPinResponse(_buffer.ToString());
                     var fmsPacket = new FmsDataResponse();
-                    var lvCanPacket = new LvCanDataResponse();
                     var IButtonConnectedPacket = new iButtonConnectedResponse(_buffer.ToString());
                     var DeviceInfo = new DeviceInfoResponse(_buffer.ToString());
                     var camTestData = new camTestResultResponse(_buffer.ToString());

@@ -100,8 +100,6 @@ namespace FM6300Configurator.Common.ParameterMapping
         {
             var event_config = profile.AutoGeofencing.FindByProfileNumber(_profile_nr);
 
-            CultureInfo invariantCulture = new CultureInfo("en-US", false);
-
             // Field order must match the regex groups in SetValue so a written string reads back
             // unchanged.
             var result = new StringBuilder()
@@ -212,8 +210,6 @@ namespace FM6300Configurator.Common.ParameterMapping
         protected override object GetValue(Profile profile)
         {
             var event_config = profile.Camera.FindByProfileNumber(_profile_nr);
-
-            CultureInfo invariantCulture = new CultureInfo("en-US", false);
 
             // Always writes all 15 fields, even when only the first eight were read in.
             var result = new StringBuilder()
@@ -427,8 +423,6 @@ namespace FM6300Configurator.Common.ParameterMapping
         {
             var event_config = profile.Can.FindByProfileNumber(_profile_nr);
 
-            CultureInfo invariantCulture = new CultureInfo("en-US", false);
-
             // Always writes all three fields so the string matches the full regex form.
             var result = new StringBuilder()
                 .Append(event_config.can_send_zeroes_en).Append(",")
@@ -500,8 +494,6 @@ namespace FM6300Configurator.Common.ParameterMapping
         {
             var event_config = profile.Scenarios.FindByProfileNumber(_profile_nr);
 
-            CultureInfo invariantCulture = new CultureInfo("en-US", false);
-
             var result = new StringBuilder()
                 .Append(event_config.CrashDetection).Append(",")
                 .Append(event_config.CrashThreshold).Append(",")
@@ -567,8 +559,6 @@ namespace FM6300Configurator.Common.ParameterMapping
         {
             var event_config = profile.Scenarios.FindByProfileNumber(_profile_nr);
 
-            CultureInfo invariantCulture = new CultureInfo("en-US", false);
-
             var result = new StringBuilder()
                 .Append(event_config.EIdling_en).Append(",")
                 .Append(event_config.EIdling_to_stationary).Append(",")
@@ -632,8 +622,6 @@ namespace FM6300Configurator.Common.ParameterMapping
         protected override object GetValue(Profile profile)
         {
             var event_config = profile.Scenarios.FindByProfileNumber(_profile_nr);
-
-            CultureInfo invariantCulture = new CultureInfo("en-US", false);
 
             var result = new StringBuilder()
                 .Append(event_config.IBNotification_en).Append(",")
@@ -700,8 +688,6 @@ namespace FM6300Configurator.Common.ParameterMapping
         protected override object GetValue(Profile profile)
         {
             var event_config = profile.Ibox.FindByIboxIdProfileNumber(_eventIndex, _profile_nr);
-
-            CultureInfo invariantCulture = new CultureInfo("en-US", false);
 
             var result = new StringBuilder()
                 .Append(event_config.Priority).Append(",")

@@ -1,5 +1,4 @@
 using System;
-using System.Globalization;
 using System.Text;
 using System.Text.RegularExpressions;
 using Jalterex.Configurator.Mapping;
@@ -47,7 +46,6 @@ namespace FM6300Configurator.Common.ParameterMapping
         protected override object GetValue(Profile profile)
         {
             Profile.FMSRow fmsRow = profile.FMS.FindByFMSIdProfileNumber(_eventIndex, _profile_nr);
-            CultureInfo culture = new CultureInfo("en-US", false);
 
             // Writes five fields, for example "2,100,50,1,10", which SetValue reads back.
             return new StringBuilder().Append(fmsRow.Priority).Append(",")

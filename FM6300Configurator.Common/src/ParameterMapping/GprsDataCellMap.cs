@@ -1,5 +1,4 @@
 using System;
-using System.Globalization;
 using System.Text;
 using System.Text.RegularExpressions;
 using Jalterex.Configurator.Mapping;
@@ -60,7 +59,6 @@ namespace FM6300Configurator.Common.ParameterMapping
         {
             // There is one GPRS row per profile, so _eventIndex is not used in the lookup.
             Profile.GPRSRow gprsRow = profile.GPRS.FindByProfileNumber(_profile_nr);
-            CultureInfo culture = new CultureInfo("en-US", false);
             if (server_selected == 1)
             {
                 return new StringBuilder().Append(gprsRow.Enable).Append(",")

@@ -1,5 +1,4 @@
 using System;
-using System.Globalization;
 using System.Text;
 using System.Text.RegularExpressions;
 using Jalterex.Configurator.Mapping;
@@ -42,7 +41,6 @@ namespace FM6300Configurator.Common.ParameterMapping
         {
             // There is one data-limit row per profile.
             Profile.GprsDataLimitRow gprsRow = profile.GprsDataLimit.FindByProfileNumber(_profile_nr);
-            CultureInfo culture = new CultureInfo("en-US", false);
 
             // Format: enable,home,roaming; for example "1,500,100".
             return new StringBuilder().Append(gprsRow.Enable).Append(",")

@@ -1,5 +1,4 @@
 using System;
-using System.Globalization;
 using System.Text;
 using System.Text.RegularExpressions;
 using Jalterex.Configurator.Mapping;
@@ -42,7 +41,6 @@ namespace FM6300Configurator.Common.ParameterMapping
         {
             // The row is keyed by IO id and profile number.
             Profile.IORow ioRow = profile.IO.FindByIOIdProfileNumber(_eventIndex, _profile_nr);
-            CultureInfo culture = new CultureInfo("en-US", false);
 
             return new StringBuilder().Append(ioRow.Priority).Append(",")
                 .Append(ioRow.HighLevel).Append(",")

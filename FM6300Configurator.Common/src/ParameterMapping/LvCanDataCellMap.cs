@@ -1,5 +1,4 @@
 using System;
-using System.Globalization;
 using System.Text;
 using System.Text.RegularExpressions;
 using Jalterex.Configurator.Mapping;
@@ -42,7 +41,6 @@ namespace FM6300Configurator.Common.ParameterMapping
         {
             // The LvCan table is also looked up by IO id and profile number.
             Profile.LvCanRow ioRow = profile.LvCan.FindByIOIdProfileNumber(_eventIndex, _profile_nr);
-            CultureInfo culture = new CultureInfo("en-US", false);
 
             return new StringBuilder().Append(ioRow.Priority).Append(",")
                 .Append(ioRow.HighLevel).Append(",")

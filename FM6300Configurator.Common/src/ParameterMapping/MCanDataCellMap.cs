@@ -1,5 +1,4 @@
 using System;
-using System.Globalization;
 using System.Text;
 using System.Text.RegularExpressions;
 using Jalterex.Configurator.Mapping;
@@ -46,7 +45,6 @@ namespace FM6300Configurator.Common.ParameterMapping
         protected override object GetValue(Profile profile)
         {
             Profile.CANConfigRow canRow = profile.CANConfig.FindByCANConfigIdProfileNumber(_eventIndex, _profile_nr);
-            CultureInfo culture = new CultureInfo("en-US", false);
 
             // Always writes the 8-field advanced layout, so on read back the comma count is 7.
             return new StringBuilder().Append(canRow.Priority).Append(",")

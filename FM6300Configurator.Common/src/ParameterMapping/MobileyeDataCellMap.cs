@@ -1,5 +1,4 @@
 using System;
-using System.Globalization;
 using System.Text;
 using System.Text.RegularExpressions;
 using Jalterex.Configurator.Mapping;
@@ -42,7 +41,6 @@ namespace FM6300Configurator.Common.ParameterMapping
         {
             // The row is keyed by Mobileye id and profile number.
             Profile.MobileyeRow mbeRow = profile.Mobileye.FindByMobileyeIdProfileNumber(_eventIndex, _profile_nr);
-            CultureInfo culture = new CultureInfo("en-US", false);
 
             // Writes five fields, including the average counter.
             return new StringBuilder().Append(mbeRow.Priority).Append(",")

@@ -1,5 +1,4 @@
 using System;
-using System.Globalization;
 using System.Text;
 using System.Text.RegularExpressions;
 using Jalterex.Configurator.Mapping;
@@ -42,7 +41,6 @@ namespace FM6300Configurator.Common.ParameterMapping
         {
             // There is one mode row per profile.
             Profile.sModesRow smdRow = profile.sModes.FindByProfileNumber(_profile_nr);
-            CultureInfo culture = new CultureInfo("en-US", false);
 
             // Seven fields in this order: period, distance, angle, min speed, speed source, min
             // saved records, send period. For example "60,100,10,5,0,1,120".

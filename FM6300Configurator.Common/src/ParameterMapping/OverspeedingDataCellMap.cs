@@ -2,7 +2,6 @@ namespace FM6300Configurator.Common.ParameterMapping
 {
     using FM6300Configurator.Common.ParameterMapping;
     using System;
-    using System.Globalization;
     using System.Text;
     using System.Text.RegularExpressions;
     
@@ -36,7 +35,6 @@ namespace FM6300Configurator.Common.ParameterMapping
         {
             Profile.ScenariosRow row = profile.Scenarios.FindByProfileNumber(_profile_nr);
 
-            CultureInfo provider = new CultureInfo("en-US");
             string eventData = new StringBuilder()
                 .Append(row.Overspeeding).Append(",")
             .Append(row.MaxAllowedSpeed)

@@ -2,7 +2,6 @@ namespace FM6300Configurator.Common.ParameterMapping
 {
     using FM6300Configurator.Common.ParameterMapping;
     using System;
-    using System.Globalization;
     using System.Text;
     using System.Text.RegularExpressions;
     
@@ -37,7 +36,6 @@ namespace FM6300Configurator.Common.ParameterMapping
         {
             Profile.TripRow row = profile.Trip.FindByProfileNumber(_profile_nr);
 
-            CultureInfo provider = new CultureInfo("en-US");
             string eventData = new StringBuilder()
                 .Append(row.Enable).Append(",")
                 .Append(row.StartStopSpeed).Append(",")

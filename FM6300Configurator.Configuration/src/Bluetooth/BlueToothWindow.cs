@@ -187,7 +187,7 @@ namespace FM6300Configurator.Configuration.Bluetooth
 		}
 		private void bg_Pair(object sender, DoWorkEventArgs e)
 		{
-			bool success = BluetoothSecurity.PairRequest(adress, "123456");
+			BluetoothSecurity.PairRequest(adress, "123456");
 		}
 
 		private void bg_on_load_work(object sender , DoWorkEventArgs e)
@@ -270,7 +270,6 @@ namespace FM6300Configurator.Configuration.Bluetooth
 
 		private void Connect(IAsyncResult result)
 		{
-			bool finished = result.IsCompleted;
 		}
 
 

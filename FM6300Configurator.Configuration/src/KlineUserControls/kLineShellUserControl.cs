@@ -38,7 +38,6 @@ namespace FM6300Configurator.Configuration.KlineUserControls
 
         private void KlineUserControlShell_VisibleChanged(object sender, EventArgs e)
         {
-            var control = _KlineUserControl;
         }
 
         public void DeviceDisconnected()
