@@ -123,8 +123,8 @@ namespace FM6300Configurator.Configuration.FeaturesControls
                             // Spaces are stripped and the value is cut to 16 characters to fit the
                             // column width.
                             string buff = cells[0].Replace(" ", string.Empty);
-                            if (buff.Length > 16)
-                                buff = buff.Substring(0, 16);
+                            if (buff.Length > IButtonsUtilities.DefaultIButtonIdLength)
+                                buff = buff.Substring(0, IButtonsUtilities.DefaultIButtonIdLength);
 
                             iButtonListNumberedDataGridView.Rows[row].Cells[0].Value = buff;
                             iButtonListNumberedDataGridView.UpdateRowErrorText(row);

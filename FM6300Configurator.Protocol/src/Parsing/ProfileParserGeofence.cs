@@ -78,7 +78,7 @@ namespace FM6300Configurator.Protocol.Parsing
             get
             {
                 string zeroFrames = string.Empty;
-                for (int i = 0; i < 20; i++)
+                for (int i = 0; i < Common.Constants.ProfileGeoFencesCount; i++)
                 {
                     // Twenty zero frames with event 2 keep the default in the shape that
                     // geofenceRegex expects.

@@ -42,7 +42,7 @@ namespace FM6300Configurator.Protocol.Parsing
 
                 int i;
                 Profile.OperatorsListRow op;
-                for (i = 0; i < 50; i++)
+                for (i = 0; i < Common.Constants.ProfileOperatorsCount; i++)
                 {
                     op = profile.OperatorsList.NewOperatorsListRow();
                     op.ProfileNumber = profileNumber;
@@ -68,7 +68,7 @@ namespace FM6300Configurator.Protocol.Parsing
             {
                 string zeroOperators = string.Empty;
                 // Adds 49 codes after the leading "0", giving 50 in all before the time step.
-                for (int i = 1; i < 50; i++)
+                for (int i = 1; i < Common.Constants.ProfileOperatorsCount; i++)
                 {
                     zeroOperators += ",0";
                 }
