@@ -87,6 +87,7 @@ namespace FM6300Configurator.Tests
             Assert.Equal(1, complete.SettingsParserReponseF("ID:6300\r\n" + first + last, false));
             Assert.True(complete.IsValid);
             Assert.Equal("internet", complete.Profile.GlobalParameters.FindById(apn).Value);
+            Assert.Equal(last.TrimEnd(), complete.Response);
         }
 
         private static string Frame(int part, string hex, int crcError)

@@ -24,7 +24,7 @@ namespace FM6300Configurator.Protocol.Parsing
         /// name.
         /// </summary>
         private readonly ILog _log = LogManager.GetLogger( typeof( Fm63ConfigurationParser ) );
-        readonly Match _match;
+        Match _match = Match.Empty;
 
         public SettingsParserReponse()
         {
@@ -111,6 +111,7 @@ namespace FM6300Configurator.Protocol.Parsing
                 }
                 else
                 {
+                    _match = match;
                     this_i = int.Parse( match.Groups[ "thispart" ].Value );
                     total_i = int.Parse( match.Groups[ "totalpart" ].Value );
 
@@ -324,6 +325,7 @@ namespace FM6300Configurator.Protocol.Parsing
                 }
                 else
                 {
+                    _match = match;
                     this_i = int.Parse( match.Groups[ "thispart" ].Value );
                     total_i = int.Parse( match.Groups[ "totalpart" ].Value );
 
@@ -463,7 +465,7 @@ namespace FM6300Configurator.Protocol.Parsing
         public bool IsValid { get; private set; }
 
         /// <summary>
-        /// _match is never assigned, so reading this property fails.
+        /// The last configuration frame decoded; empty until all parts of a frame set have arrived.
         /// </summary>
         public String Response
         {
