@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Text;
@@ -88,6 +89,9 @@ namespace FM6300Configurator.Tests
             Assert.True(complete.IsValid);
             Assert.Equal("internet", complete.Profile.GlobalParameters.FindById(apn).Value);
             Assert.Equal(last.TrimEnd(), complete.Response);
+
+            // A manual CAN value with eight fields that fit no layout is refused, not replaced by defaults.
+            Assert.Throws<ArgumentException>(() => new Fm63ConfigurationParser(new Fm53ParameterMapping()).FillProfile(ReadDefaultProfile(), new Dictionary<ushort, string> { { 1400, "a,b,c,d,e,f,g,h" } }));
         }
 
         private static string Frame(int part, string hex, int crcError)

@@ -70,11 +70,11 @@ namespace FM6300Configurator.Common.ParameterMapping
             Match match = EventDataRegex.Match(value);
             Match match2 = EventDataRegex_simple.Match(value);
 
-            // If neither regex matches, the fixed default string is used in place of the input.
-            // The simple branch still reads match2, which then failed, so its can_id is empty.
-            if (!match.Success && !match2.Success)
+            // A value of either layout that neither regex matches is refused, as in the other cell
+            // maps.
+            if (!match.Success && !match2.Success && (comma_count == 3 || comma_count == 7))
             {
-                match = EventDataRegex.Match("0,0,0,3,10,1,0,0");
+                throw new ArgumentException("The value is not valid.");
             }
 
 
