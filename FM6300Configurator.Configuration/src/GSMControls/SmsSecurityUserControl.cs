@@ -284,19 +284,20 @@ namespace FM6300Configurator.Configuration.GSMControls
         }
 
         /// <summary>
-        /// Commits any pending cell or binding edit so the value typed last is not lost. The
+        /// Commits any pending cell or binding edit so the value typed last is not lost: the cell
+        /// first, so that its value is in the row when the binding source commits it. The
         /// binding source is null until SetDataBindings has run.
         /// </summary>
         public override void EndEdit()
         {
             base.EndEdit();
 
+            phoneNumbersNumberedDataGridView.EndEdit();
+
             if (_secureNumBindingSource != null)
             {
                 _secureNumBindingSource.EndEdit();
             }
-
-            phoneNumbersNumberedDataGridView.EndEdit();
         }
 
         protected override void Dispose(bool disposing)
