@@ -876,7 +876,10 @@ namespace FM6300Configurator.Protocol
 
         private void ClearBuffer()
         {
-            _buffer.Remove(0, _buffer.Length);
+            lock (_buffer)
+            {
+                _buffer.Remove(0, _buffer.Length);
+            }
         }
 
         private void RemoveBufferSubstring(string substring)

@@ -411,7 +411,9 @@ namespace FM6300Configurator.Protocol
         }
         /// <summary>
         /// Handles unsolicited device messages only while no worker thread owns the port. Otherwise
-        /// the worker's loop would lose bytes to this handler.
+        /// the worker's loop would lose bytes to this handler. A worker that takes the port while
+        /// the bytes are read here waits in ClearBuffer until they are read; the events are raised
+        /// after the buffer is released.
         /// </summary>
         private void _port_DataReceived(object sender, System.IO.Ports.SerialDataReceivedEventArgs e)
         {
@@ -419,23 +421,30 @@ namespace FM6300Configurator.Protocol
             {
                 if (IsBusy == false)
                 {
-                    ClearBuffer();
-                    _buffer.Append(_port.ReadExisting());
-                    // A SIM message may arrive in parts, so the handler waits 100 ms and appends
-                    // whatever follows.
-                    if (_buffer.ToString().Contains("SIM"))
+                    string data;
+                    lock (_buffer)
                     {
-                        Thread.Sleep(100);
+                        if (IsBusy)
+                            return;
+                        ClearBuffer();
                         _buffer.Append(_port.ReadExisting());
+                        // A SIM message may arrive in parts, so the handler waits 100 ms and
+                        // appends whatever follows.
+                        if (_buffer.ToString().Contains("SIM"))
+                        {
+                            Thread.Sleep(100);
+                            _buffer.Append(_port.ReadExisting());
+                        }
+                        data = _buffer.ToString();
                     }
                     // Parse auto data                
-                    var simPacket = new SimPinResponse(_buffer.ToString());
+                    var simPacket = new SimPinResponse(data);
                     var fmsPacket = new FmsDataResponse();
-                    var IButtonConnectedPacket = new iButtonConnectedResponse(_buffer.ToString());
-                    var DeviceInfo = new DeviceInfoResponse(_buffer.ToString());
-                    var camTestData = new camTestResultResponse(_buffer.ToString());
+                    var IButtonConnectedPacket = new iButtonConnectedResponse(data);
+                    var DeviceInfo = new DeviceInfoResponse(data);
+                    var camTestData = new camTestResultResponse(data);
 
-                    fmsPacket.Fill(_buffer.ToString());
+                    fmsPacket.Fill(data);
                     // Validate packets
                     if (simPacket.IsValid)
                         OnSimPinStateReceived(simPacket.Response, simPacket.PinState);
